@@ -147,7 +147,7 @@ namespace Fonks_Lib
         public string DegistirKullanYeniTeklifNo_Al(string MusteriKodu, string Yil)
         {
             MusteriKodu = MusteriKodu.Trim();
-            string GelenNo = "";
+            string GelenNo = DegistirEnSonTeklifNo_Getir(MusteriKodu, Yil);
             if (string.IsNullOrEmpty(GelenNo)) { return MusteriKodu + "-" + Yil.Substring(2, 2) + "001"; }
             int GelenSayi = SayiyiIntCevirSifir(GelenNo.Substring(6, 3));
             if (GelenSayi != 0) { GelenSayi++; GelenNo = MusteriKodu + "-" + Yil.Substring(2, 2) + GelenSayi.ToString("000"); }
@@ -946,7 +946,7 @@ namespace Fonks_Lib
             SQLWorks sw = new SQLWorks();
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
-            ts.SelectString = "select Status_ from dbo.O3Y_UserLogs_TBL where User_Name='" + SQLMetniKacisla(UserName_) + "'";
+            ts.SelectString = "select Status_ from dbo.O3Y_Users_TBL where User_Name='" + SQLMetniKacisla(UserName_) + "'";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(291, "LoginStatus", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             Sonuc = sw.SelectTekSonucGetir(ts, false);
             Sonuc = Sonuc.Trim();

@@ -268,12 +268,14 @@ namespace Namaz_Zamanı2
 
             
             // The text is laid out as X*Y*message, the format TestForm splits on '*', so the
-            // message must hold no '*'.
+            // message must hold no '*'. In test mode it is shown in a TestForm.
             TextBox MesajAktar = new TextBox();
             int testLocY = fn.RasgeleSayi(200, 500);
             int testLocX = -1700 + fn.RasgeleSayi(200, 500);
             MesajAktar.Text = testLocX.ToString() + "*" + testLocY.ToString() + "*TEST TEST TEST ::: Time Stamp : " + DateTime.Now.ToString("ss:ffff") + NL + NL + "Şimdiki font size :" + GeldigiFontBuyuklugu.ToString("###") + "  hedef font size : " + HedeflenenFontBuyuklugu.ToString() + " adimparity : "+ AdimParity.ToString() + NL + 
                                        "Adım :    Loc (X,Y) :         Loc Adım :      Fontsize:   Font Adım :   " + NL + logum;
+            if (Fn.TestModAktifMi())
+                new TestForm(MesajAktar).Show();
         }
 
         private void Aktar_LBL_MouseDown(object sender, MouseEventArgs e)
@@ -284,6 +286,8 @@ namespace Namaz_Zamanı2
             // location.
             lastLocation = e.Location;
             ShowLocandFontSizeinTXT();
+            // Odak pencerede olmalı ki Ctrl+Up / Ctrl+Down buraya gelsin (Mono tıklamayla vermiyor).
+            Focus();
         }
 
         public void ShowLocandFontSizeinTXT()
@@ -338,6 +342,14 @@ namespace Namaz_Zamanı2
             AktarLBLFontBoyuAyarla(Fontuklugu);
             Program.SaatbildirFontBoyu = Fontuklugu.ToString("###");
             Fn.SaatBildirFontBoyuKaydet(Program.SaatbildirFontBoyu);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Mono, gizli menuStrip1'in kısayollarını (Ctrl+Up, Ctrl+Down) almıyor; burada tıklatılır.
+            foreach (ToolStripMenuItem item in new[] { FontuBuyuttoolStripMenuItem1, FontuKucult_toolStripMenuItem2 })
+                if (keyData == item.ShortcutKeys) { item.PerformClick(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         public void AktarLBLFontBoyuAyarla(float FontBoyu)

@@ -136,8 +136,18 @@ namespace Namaz_Zamanı2
             ser.Serialize(fs, XMLYaz);
             fs.Close();
         }
+        public Prog_Ayarlari ReadXML(string XMLDosyaAdi)
+        {
+            string XMLDosyaYeri = GetEXEPath() + "//" + XMLDosyaAdi;
+            if (!File.Exists(XMLDosyaYeri)) return new Prog_Ayarlari();
+
+            XmlSerializer ser = new XmlSerializer(typeof(Prog_Ayarlari));
+            using (FileStream fs = File.OpenRead(XMLDosyaYeri))
+                return (Prog_Ayarlari)ser.Deserialize(fs);
+        }
         public void SaatBildirFontBoyuKaydet(string SaatBildirFontBoyu)
         {
+            new Fonks_Lib.XML_Works().ProgAyarlariniGuncelleXML("SaatBildirFontBoyu", SaatBildirFontBoyu);
         }
         public void SaatBildirFontBoyuKaydetEsKi(string SaatBildirFontBoyu)
         {
@@ -238,7 +248,7 @@ namespace Namaz_Zamanı2
         public string[] GununVakitleriniGetir(DateTime Gun, string TakvimAdi)
         {
             // Layout: slot 0 holds the date as dd.MM.yyyy or "HATA", slots 1–11 hold Imsak through
-            // KibleSaati, and slot 12 holds HicriTarih (filled only for Diy). On error, slots 1–3
+            // KibleSaati, and slot 12 holds HicriTarih (filled for Diy and Faz). On error, slots 1–3
             // carry the message, day and calendar.
             string[] ReturnValsForTest = new string[14]; // StrNamazVakitleri değerleri fonksiyona atanır.
 
@@ -311,8 +321,8 @@ namespace Namaz_Zamanı2
                 foreach (DataRow row in Tablom.Rows)
                 {
                     MiladiTarih = (DateTime)row["MiladiTarih"];
-                    // Tur times are read as DateTime and shown as HH:mm further down. Diy text is
-                    // copied as stored, seconds included.
+                    // Tur times are read as DateTime and shown as HH:mm further down. Diy and Faz
+                    // text is copied as stored, seconds included.
                     if (TakvimAdi == "Tur") // Türkiye sadece saat:dk hassasiyetinde tutuluyor
                     {
                         Imsak = Obj2DateTime(row["Imsak"]);
@@ -328,7 +338,7 @@ namespace Namaz_Zamanı2
                         KibleSaati = Obj2DateTime(row["KibleSaati"]);
 
                     }
-                    if (TakvimAdi == "Diy") // Diy saniye hassasiyetinde tutuluyor
+                    if (TakvimAdi == "Diy" || TakvimAdi == "Faz") // Diy ve Faz saniye hassasiyetinde tutuluyor
                     {
                         ReturnValsForTest[12] = row["HicriTarih"].ToString();
                         ReturnValsForTest[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
