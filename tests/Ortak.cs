@@ -31,7 +31,7 @@ namespace Tests
     /// </summary>
     public class PencereTesti : TestTabani, IDisposable
     {
-        protected static readonly string Kok = AppDomain.CurrentDomain.BaseDirectory;
+        protected static string Kok { get { return AppDomain.CurrentDomain.BaseDirectory; } }
         private readonly string[] dosyalar = { "Prg_Ayarlari.xml", "NamazZamani_Ayarlar.xml" };
         private readonly string[] yedekler;
 
