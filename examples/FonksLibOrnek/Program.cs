@@ -14,14 +14,14 @@ namespace FonksLibOrnek
             XML_Works XW = new XML_Works();
             Fonksiyonlar Fn = new Fonksiyonlar();
 
-            Console.WriteLine("SaatBildirFontBoyu : " + XW.ProgAyarlariniOkuXML("SaatBildirFontBoyu"));
-            Console.WriteLine("Güncelle           : " + XW.ProgAyarlariniGuncelleXML("SaatBildirFontBoyu", "32"));
-            Console.WriteLine("SaatBildirFontBoyu : " + XW.ProgAyarlariniOkuXML("SaatBildirFontBoyu"));
+            Console.WriteLine("UpdateTarihi       : " + XW.ProgAyarlariniOkuXML("UpdateTarihi"));
+            XW.ProgAyarlariniGuncelleXML("UpdateTarihi", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"));
+            Console.WriteLine("UpdateTarihi       : " + XW.ProgAyarlariniOkuXML("UpdateTarihi"));
             Console.WriteLine("constr (element)   : " + Fn.ProgAyariOkuXML("constr"));
 
             Console.WriteLine("1234567 yazıyla    : " + Fn.SayiyiYaziyaCevir(1234567));
             Console.WriteLine("Telefon            : " + new SQLWorks(false).TelefonNoFormatla("5321234567"));
-            Console.WriteLine("SQL tarihi         : " + Fn.TarihiSQLicinCevir("14.12.2026"));
+            Console.WriteLine("SQL tarihi         : " + Fn.TarihiSQLicinCevir(DateTime.Now.ToString()));
 
             SQLWorks SW = new SQLWorks(false);
             Console.WriteLine("Bağlantı           : " + SW.connect(false));
