@@ -29,7 +29,7 @@ namespace SqlServerStub
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 1433;
             string sema = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fonks_Lib_Sema.sql");
-            TdsSunucusu sunucu = Baslat(port, sema);
+            Baslat(port, sema);
             Console.WriteLine("SQL Server stand-in: 127.0.0.1:" + port + " (" + sema + ")");
             Thread.Sleep(Timeout.Infinite);
             return 0;

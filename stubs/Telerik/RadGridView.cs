@@ -242,7 +242,6 @@ namespace Telerik.WinControls.UI
             izgara.Dock = DockStyle.Fill;
             izgara.AutoGenerateColumns = false;
             izgara.EnableHeadersVisualStyles = false;
-            izgara.AllowUserToAddRows = true;
             ozet.Dock = DockStyle.Bottom;
             ozet.Visible = false;
             Controls.Add(izgara);
