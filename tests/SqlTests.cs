@@ -164,5 +164,12 @@ namespace Tests
             var dt = Fn.SQLdenDataTableDoldur("select AD from Ademo_KAd_TBL_RND order by ID");
             Assert.Equal(new[] { "Ayşe", "Fatma", "Zeynep", "Elif", "Emine" }, dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["AD"]));
         }
+
+        [Fact]
+        public void AdiVerilenBaglantiCumlesiyleKayitlarGelir()
+        {
+            var dt = SQLWorks.GetRelatedRecords("select IlceAdi from Ademo_Adres_ilceler_TBL order by ID");
+            Assert.Equal(new[] { "Kadıköy", "Üsküdar", "Çankaya", "Konak", "Nilüfer" }, dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["IlceAdi"]));
+        }
     }
 }

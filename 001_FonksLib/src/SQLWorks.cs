@@ -1464,7 +1464,7 @@ namespace Fonks_Lib
         /// <returns></returns>
         public static DataTable GetRelatedRecords(string query)
         {
-            SqlConnection conn = new SqlConnection("hostingComtrConnectionString");
+            SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["hostingComtrConnectionString"].ConnectionString);
             SqlDataAdapter sda = new SqlDataAdapter();
             sda.SelectCommand = new SqlCommand(query, conn);
             DataTable dt = new DataTable();

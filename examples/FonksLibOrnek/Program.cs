@@ -31,6 +31,7 @@ namespace FonksLibOrnek
             Console.WriteLine("Yeni iş emri no    : " + Fn.DegistirYeniIsEmriNo_Getir());
             string[] AdSoyad = Fn.RastgeleOgrenciAdiSoyadi("K");
             Console.WriteLine("Rastgele öğrenci   : " + AdSoyad[0] + " " + AdSoyad[1] + ", " + Fn.RastgeleDogumYeri());
+            Console.WriteLine("İlçe satırları     : " + SQLWorks.GetRelatedRecords("select IlceAdi from Ademo_Adres_ilceler_TBL").Rows.Count);
         }
     }
 }
