@@ -32,7 +32,7 @@ namespace Tests
 
             Assert.Equal("30", XW.UpdateXMLid(dosya, "SaatBildirFontBoyu", "40"));
             Assert.Equal("40", XW.ProgAyarlariniOkuXML("SaatBildirFontBoyu"));
-            Assert.Equal(" ID YOK.Yok", XW.ProgAyarlariniGuncelleXML("Yok", "1"));
+            Assert.Equal("@HATA@ ID YOK.Yok", XW.ProgAyarlariniGuncelleXML("Yok", "1"));
 
             string yeni = "Test_" + Guid.NewGuid().ToString("N") + ".xml";
             try
@@ -44,6 +44,14 @@ namespace Tests
                 Assert.Equal(new[] { "Anahtar", "Değer" }, new[] { hepsi[0, 0], hepsi[1, 0] });
             }
             finally { File.Delete(Kok + yeni); }
+
+            try
+            {
+                XW.WriteXML();
+                XW.WriteXMLOnlyOne("14.12.2026");
+                Assert.Equal(new[] { "14.12.2026 :UpdateTarihi", "124^ :SQLUPDATE" }, XW.ReadXML(Kok + "test.xml", new[] { "UpdateTarihi", "SQLUPDATE" }));
+            }
+            finally { File.Delete(Kok + "test.xml"); }
         }
 
         [Fact]
@@ -81,6 +89,11 @@ namespace Tests
 
             Assert.Equal("2026.12.14 08:30:00", Fn.TarihiSQLicinCevir(new DateTime(2026, 12, 14, 8, 30, 0).ToString()));
             Assert.Equal("NULL", Fn.TarihiSQLicinCevir("tarih değil"));
+
+            System.Globalization.CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try { Assert.Equal("12/14/2026", new SQLWorks(false).ConDate2US(new DateTime(2026, 12, 14))); }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
         }
 
         [Fact]
@@ -112,6 +125,9 @@ namespace Tests
             Assert.Equal("1010", s.DecimalToBase(10, 2));
             Assert.Equal(10, s.BaseToDecimal("1010", 2));
             Assert.Equal(171, s.BaseToDecimal("AB", 16));
+
+            // Anahtar asıl sayıdan büyükse 256'da döner: 5 - 10 = 251, 6 - 10 = 252.
+            Assert.Equal(new byte[] { 251, 252 }, new[] { s.ByteTekerlegi(5, 10), s.ByteTekerlegi(6, 10) });
         }
 
         [Fact]

@@ -74,6 +74,14 @@ namespace Tests
         }
 
         [Fact]
+        public void RegistryeYazilanAyarGeriOkunur()
+        {
+            fonksiyonlar_lokal fn = new fonksiyonlar_lokal();
+            fn.RegistryeAyarlariYaz("Sehir", "Ankara");
+            Assert.Equal("Ankara", fn.RegistrydenAyarlariGetir("Sehir"));
+        }
+
+        [Fact]
         public void VaktinUyariAraligindaNamazGeciyorBirKezAcilir()
         {
             AyarlariYaz("Diyanet Takvimi", "İstanbul", "45", true, new DateTime(2026, 12, 14, 17, 30, 0));

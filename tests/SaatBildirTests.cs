@@ -73,6 +73,7 @@ namespace Tests
         {
             Program.Test_modu = false;
             SaatBildirFRM saat = Ac();
+            Point kose = new Point(saat.Right, saat.Bottom);
             Assert.Equal("N", Tik(saat, "26"));
             Assert.Equal(30, Font(saat));
 
@@ -84,6 +85,7 @@ namespace Tests
 
             Assert.Equal("N", Tik(saat, "0"));
             Assert.Equal(30, Font(saat));
+            Assert.Equal(kose, new Point(saat.Right, saat.Bottom));
 
             // Kullanıcı normal moda geçince uyarı, saat 0'ı görene dek büyütmez.
             Tik(saat, "20");

@@ -60,6 +60,8 @@ namespace Tests
             Assert.Equal(2, tablo.Sonuclar.Rows.Count);
             Assert.Equal(typeof(int), tablo.Sonuclar.Columns["ID"].DataType);
             Assert.Equal(new[] { "Ö-101", "Ö-102" }, (string[])tablo.TBLFields["OdaNo"]);
+            var alansiz = SW.Select(new SQLWorks.TableStruct { SelectString = "select OdaNo from Odalar_TBL where OdaNo = 'Ö-101'" });
+            Assert.Equal("Ö-101", alansiz.TBLFields["OdaNo"]);
 
             Assert.Equal(2, SW.SelectResultCount(Yapi("Odalar_TBL", "OdaNo like 'Ö-10%'"), false));
             Assert.True(SW.SelectResultExist(Yapi("Odalar_TBL", "OdaNo = 'Ö-101'"), false));
@@ -84,6 +86,12 @@ namespace Tests
             var secim = Assert.Throws<ArgumentOutOfRangeException>(() => Tek("select YokAlan from Odalar_TBL"));
             Assert.Contains("YokAlan", secim.Message);
             Assert.Throws<ArgumentOutOfRangeException>(() => SW.Insert(false, "insert into YokTablo values (1)"));
+
+            // Hatadan sonra bağlantı kapanır, aynı SQLWorks çalışmaya devam eder.
+            Assert.ThrowsAny<Exception>(() => SW.SelectResultCount(Yapi("YokTablo"), false));
+            Assert.Equal(0, SW.SelectResultCount(Yapi("Odalar_TBL", "OdaNo = 'yok'"), false));
+            Assert.ThrowsAny<Exception>(() => SW.Delete(Yapi("YokTablo", "ID = 1")));
+            Assert.Equal(0, SW.SelectResultCount(Yapi("Odalar_TBL", "OdaNo = 'yok'"), false));
         }
 
         [Fact]
@@ -94,6 +102,8 @@ namespace Tests
             Assert.Equal("YOK", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "@TalepKodu", "MTF-9", "V"));
             Assert.Equal("2", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "@TalepKodu", "MTF-1", "S"));
             Assert.Equal("0", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "1ID", "-5", "S"));
+            Assert.Equal("YOK", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "1ID", "", "V"));
+            Assert.Equal("1", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "1ID", Tek("select min(ID) from MalzemeTalepFormu_TBL"), "S"));
             Assert.StartsWith("GosterimModu", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "@TalepKodu", "x", "X"));
             Assert.StartsWith("FieldAdi Parametre hatası.(Tip", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "#TalepKodu", "x", "V"));
             Assert.StartsWith("FieldAdi Parametre hatası.(Uzunluk", SW.SQLTableBilgiKontrolu("MalzemeTalepFormu_TBL", "@", "x", "V"));
@@ -159,7 +169,7 @@ namespace Tests
             Assert.Contains(Fn.RastgeleDogumYeri(), new[] { "Kadıköy", "Üsküdar", "Çankaya", "Konak", "Nilüfer" });
             string[] unv = Fn.RastgeleUnv_Bolum();
             Assert.EndsWith("Üniversitesi", unv[0]);
-            Assert.Contains(unv[2], new[] { "1.sınıf", "2.sınıf", "3.Sınıf" });
+            Assert.Contains(unv[2], new[] { "Haz", "1.sınıf", "2.sınıf", "3.Sınıf" });
 
             var dt = Fn.SQLdenDataTableDoldur("select AD from Ademo_KAd_TBL_RND order by ID");
             Assert.Equal(new[] { "Ayşe", "Fatma", "Zeynep", "Elif", "Emine" }, dt.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["AD"]));

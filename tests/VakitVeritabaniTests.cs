@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,6 +30,9 @@ namespace Tests
             string[] tur = Fn.GununVakitleriniGetir(Gun, "Tur");
             Assert.Equal(new[] { "14.12.2026", "06:36", "13:05" }, new[] { tur[0], tur[1], tur[5] });
             Assert.All(tur.Skip(1).Take(11), v => Assert.Matches(@"^\d\d:\d\d$", v));
+
+            // GununVakitleriniGetir iş parçacığını en-US'de bırakır; gün.ay yine gün.ay okunur.
+            Assert.Equal(Gun, Fn.TarihSaatsiz(Gun.AddHours(13.5)));
         }
 
         [Fact]
@@ -40,6 +44,12 @@ namespace Tests
 
             string[] takvimsiz = Fn.GununVakitleriniGetir(Gun, Fn.SecilenTakvimKisa("Başka Takvim"));
             Assert.Equal(new[] { "HATA", "Takvim tablosu DB'de yok.", "Takvim >>B/Y<<" }, new[] { takvimsiz[0], takvimsiz[1], takvimsiz[3] });
+
+            // Veritabanı açılamazsa Tur da HATA döner, 00:00'lı bir gün değil.
+            string vt = Kok + "DB/NamazVakitleri.mdb";
+            File.Move(vt, vt + ".yedek");
+            try { Assert.Equal("HATA", Fn.GununVakitleriniGetir(Gun, "Tur")[0]); }
+            finally { File.Move(vt + ".yedek", vt); }
         }
 
         [Fact]

@@ -42,9 +42,9 @@ namespace Fonks_Lib
         public System.Drawing.Font Font1 = new Font("Arial", 8, FontStyle.Regular);
         public System.Drawing.Font Font1B = new Font("Arial", 8, FontStyle.Bold);
         public System.Drawing.Font Font2 = new Font("Calibri", 8, FontStyle.Regular);
-        public System.Drawing.Font Font2B = new Font("Calibri", 8, FontStyle.Regular);
+        public System.Drawing.Font Font2B = new Font("Calibri", 8, FontStyle.Bold);
         public System.Drawing.Font Font3 = new Font("Arial", 7, FontStyle.Regular);
-        public System.Drawing.Font Font3B = new Font("Arial", 7, FontStyle.Regular);
+        public System.Drawing.Font Font3B = new Font("Arial", 7, FontStyle.Bold);
         public System.Drawing.Font Font4 = new Font("Arial", 9, FontStyle.Regular);
         public System.Drawing.Font Font4B = new Font("Arial", 9, FontStyle.Bold);
         public System.Drawing.Font Font5 = new Font("Calibri", 10, FontStyle.Regular);
@@ -90,6 +90,7 @@ namespace Fonks_Lib
                 wbCl.DownloadFile(DLAdre + FN4, CurDir + SLSH + FN4);
             }
             catch (Exception)   {    islemOk = "Launcher indirilemedi...."; }
+            wbCl.Dispose();
 
             return islemOk;
         }
@@ -521,10 +522,11 @@ namespace Fonks_Lib
         }
 
 
+        private static readonly Random r = new Random();
+
         public int RasgeleSayi(int MinDeger, int MaksDeger)
         {
             int RND;
-            Random r = new Random(DateTime.Now.Millisecond);
             RND = r.Next(MinDeger, MaksDeger);
             RND = r.Next(MinDeger, MaksDeger);
 
@@ -544,7 +546,7 @@ namespace Fonks_Lib
             ts.WhereString = " ID <> 0";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(954, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             int KayitSayisi = sw.SelectResultCount(ts, false);
-            int RND = RasgeleSayi(1, KayitSayisi);
+            int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select AD from " + Tbl + " Where ID=" + RND.ToString();
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(961, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             string AdGelen = sw.SelectTekSonucGetir(ts, false);
@@ -554,7 +556,7 @@ namespace Fonks_Lib
             ts.WhereString = "ID <>0";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(968, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             KayitSayisi = sw.SelectResultCount(ts, false);
-            int RNDSoyad = RasgeleSayi(1, KayitSayisi);
+            int RNDSoyad = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select Soyad from dbo.Ademo_Soyad_TBL_RND Where ID=" + RNDSoyad.ToString();
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(975, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             string SoyadGelen = sw.SelectTekSonucGetir(ts, false);
@@ -568,7 +570,6 @@ namespace Fonks_Lib
         public string RastgeleTCKNo()
         {
             string TCKNo;
-            Random r = new Random(DateTime.Now.Millisecond);
             int RND1 = r.Next(12111, 99999);
             int RND2 = r.Next(111111, 999999);
             TCKNo = RND1.ToString() + RND2.ToString();
@@ -579,7 +580,6 @@ namespace Fonks_Lib
         public string RastgeleCepTelNo()
         {
             string CepTelNo;
-            Random r = new Random(DateTime.Now.Millisecond);
             int RND1 = r.Next(2345, 9999);
             int RND2 = r.Next(10000, 99999);
             CepTelNo = "5" + RND1.ToString() + RND2.ToString();
@@ -598,7 +598,7 @@ namespace Fonks_Lib
             ts.WhereString = " ID <> 0";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1029, "RastgeleDogumYeri", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             int KayitSayisi = sw.SelectResultCount(ts, false);
-            int RND = RasgeleSayi(1, KayitSayisi);
+            int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select IlceAdi from " + Tbl + " Where ID=" + RND.ToString();
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1036, "RastgeleDogumYeri", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             DYer = sw.SelectTekSonucGetir(ts, false);
@@ -618,7 +618,7 @@ namespace Fonks_Lib
             ts.WhereString = " [UnvID] <> 0";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1058, "RastgeleUnv_Bolum", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             int KayitSayisi = sw.SelectResultCount(ts, false);
-            int RND = RasgeleSayi(1, KayitSayisi);
+            int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select UnvAdi, UnvBolumu from " + Tbl + " Where [UnvID]=" + RND.ToString();
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1065, "RastgeleUnv_Bolum", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             ts = sw.SelectBirSatırSonucGetir(ts, false);
@@ -626,7 +626,7 @@ namespace Fonks_Lib
             GelenVeriler[1] = ts.TBLFields["UnvBolumu"].ToString();
 
             string[] Sinif = { "Haz", "1.sınıf", "2.sınıf", "3.Sınıf" };
-            int RND3 = RasgeleSayi(1,4);
+            int RND3 = RasgeleSayi(0,4);
             GelenVeriler[2] = Sinif[RND3];
 
             return GelenVeriler;
@@ -852,7 +852,7 @@ namespace Fonks_Lib
             SQLWorks sw = new SQLWorks();
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
-            ts.SelectString = "select ID, position from dbo.O3Y_Users_TBL where User_Name Collate Turkish_CS_AI ='" + SQLMetniKacisla(UserName_) + "' and Password_ Collate Turkish_CS_AI ='" + SQLMetniKacisla(Password_) + "' ";
+            ts.SelectString = "select ID, position from dbo.O3Y_Users_TBL where User_Name Collate Turkish_CS_AI ='" + SQLMetniKacisla(UserName_) + "' and Password_ Collate Turkish_CS_AS ='" + SQLMetniKacisla(Password_) + "' ";
             ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(171, "LoginControl", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
             ts = sw.SelectBirSatırSonucGetir(ts, false);
             if (ts.SelectRowsCount > 0)
@@ -959,7 +959,7 @@ namespace Fonks_Lib
             {
                 RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path);
                 if (rk == null) return "";
-                return (string)rk.GetValue(key);
+                using (rk) return (string)rk.GetValue(key);
             }
             catch { return ""; }
         }

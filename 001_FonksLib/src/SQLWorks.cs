@@ -400,17 +400,15 @@ namespace Fonks_Lib
                 return "FieldAdi Parametre hatası.(Tip belirtme hatası.)";
 
             FieldAdi = FieldAdi.Remove(0, 1);
-            string Tirnak = "";
-            if (MetinMi_SayiMi_Tarihmi == "@")
-                Tirnak = "'";
 
             SQLWorks SQLBilgiKontrolu = new SQLWorks();
             SQLWorks.TableStruct SQLBilgileri = new SQLWorks.TableStruct();
 
             SQLBilgileri.TBLName = TabloAdi;
-            SQLBilgileri.WhereString = FieldAdi + "=" + Tirnak + TirnaklariDuzelt(SorgulanacakBilgi ?? "") + Tirnak;
+            // Sorgulanacak bilgi SQL metnine yazılmaz, parametre olarak gider.
+            SQLBilgileri.WhereString = FieldAdi + "=@SorgulanacakBilgi";
             SQLBilgileri.KodSatirNumarasi = DosyaAdi_MetodAdiveSatirNo();
-            int intSonucSayisi = SQLBilgiKontrolu.SelectResultCount(SQLBilgileri, false);
+            int intSonucSayisi = SQLBilgiKontrolu.SelectResultCount(SQLBilgileri, false, new SqlParameter("@SorgulanacakBilgi", SorgulanacakBilgi ?? ""));
 
             if (GosterimModu == "V")
             {
@@ -692,7 +690,10 @@ namespace Fonks_Lib
             }
 
             if (TabloYapisi.WhereString == null)
+            {
                 MessageBox.Show("Wherestring olmadan update yapılamaz.");
+                return false;
+            }
 
             if (TabloYapisi.TBLName == null) MessageBox.Show("Tablo adı olmadan update yapılamaz.");
 
@@ -753,6 +754,7 @@ namespace Fonks_Lib
                     }
                     MessageBox.Show("Hata Mesajı :" + NL + hata.Message.ToString() + nl1 + NL + NL +
                         "Hatanın lokasyonu :" + NL + TabloYapisi.KodSatirNumarasi, "Update de hata oluştu :");
+                    res_ = false;
                 }
 
                 if (result == 0) res_ = false;
@@ -864,7 +866,15 @@ namespace Fonks_Lib
             comm.Connection = conn;
             comm.CommandText = DeleteSQLStr;
             conn.Open();
-            Delete_res = comm.ExecuteNonQuery();
+            try
+            {
+                Delete_res = comm.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                conn.Close();
+                throw;
+            }
             conn.Close();
             return Delete_res;
         }
@@ -879,7 +889,7 @@ namespace Fonks_Lib
         /// 
         /// </param>
         /// <returns></returns>
-        public int SelectResultCount(SQLWorks.TableStruct TabloYapisi, bool Testmod)
+        public int SelectResultCount(SQLWorks.TableStruct TabloYapisi, bool Testmod, params SqlParameter[] Parametreler)
         {
             int SelectResultCount_res = -1;
             string Sql_CmmdStr = "select count(*) from " + TBLNameVarmi(TabloYapisi);
@@ -890,9 +900,19 @@ namespace Fonks_Lib
             comm = new SqlCommand();
             comm.Connection = conn;
             comm.CommandText = Sql_CmmdStr;
+            comm.Parameters.AddRange(Parametreler);
 
             conn.Open();
-            SqlDataReader SQLNTFnd = comm.ExecuteReader();
+            SqlDataReader SQLNTFnd;
+            try
+            {
+                SQLNTFnd = comm.ExecuteReader();
+            }
+            catch (Exception)
+            {
+                conn.Close();
+                throw;
+            }
             if (SQLNTFnd.Read())
             {
                 try
@@ -1054,6 +1074,7 @@ namespace Fonks_Lib
                 return TabloYapisi;
             }
 
+            if (TabloYapisi.TBLFields == null) TabloYapisi.TBLFields = new Hashtable();
             foreach (DataColumn Clm in Data.Columns)
             {
                 string[] SonucTekrarı = new string[SatirSayisi];
@@ -1229,7 +1250,7 @@ namespace Fonks_Lib
         public string ConDate2US(string TarihSaat)
         {
             CultureInfo t_CikisDilKultur = new CultureInfo("tr-TR");
-            return Convert.ToDateTime(TarihSaat, t_CikisDilKultur).ToString("MM/dd/yyyy");
+            return Convert.ToDateTime(TarihSaat, t_CikisDilKultur).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -1239,7 +1260,7 @@ namespace Fonks_Lib
         /// <returns></returns>
         public string ConDate2US(DateTime TarihSaat)
         {
-            return TarihSaat.ToString("MM/dd/yyyy");
+            return TarihSaat.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -119,15 +119,15 @@ namespace Fonks_Lib
             {
                 birinci = BinaryDosya[i];
                 ikinci = BinaryDosya[i + 1];
-                b_1 = DecimalToBase(birinci, 2);
-                b_2 = DecimalToBase(ikinci, 2);
+                b_1 = DecimalToBase(birinci, 2).PadLeft(8, '0');
+                b_2 = DecimalToBase(ikinci, 2).PadLeft(8, '0');
                 b_3 = b_1 + b_2;
                 birlesik = BaseToDecimal(b_3, 2);
                 char oo = Convert.ToChar(birlesik);
                 birlesikMetin += oo.ToString();
             }
 
-            s_2 = islemi(Mod.sifrele, birlesikMetin, anahtar);
+            s_2 = islemi(mod, birlesikMetin, anahtar);
 
             return Enc_buff;
         }
@@ -143,7 +143,7 @@ namespace Fonks_Lib
         {
             int tmp;
             if (AsilSayi < Anahtar)
-                tmp = 255 - Anahtar;
+                tmp = 256 + AsilSayi - Anahtar;
             else
                 tmp = AsilSayi - Anahtar;
             return Convert.ToByte(tmp);
@@ -151,10 +151,10 @@ namespace Fonks_Lib
 
         int ByteBirlestir(byte Birinci, byte Ikinci)
         {
-            string b_1 = DecimalToBase(Convert.ToInt32(Birinci), 2);
-            string b_2 = DecimalToBase(Convert.ToInt32(Ikinci), 2);
+            string b_1 = DecimalToBase(Convert.ToInt32(Birinci), 2).PadLeft(8, '0');
+            string b_2 = DecimalToBase(Convert.ToInt32(Ikinci), 2).PadLeft(8, '0');
             string b_3 = b_1 + b_2;
-            int birlesik = BaseToDecimal(b_3, 10);
+            int birlesik = BaseToDecimal(b_3, 2);
 
             return birlesik;
 

@@ -144,9 +144,8 @@ namespace Fonks_Lib
             result = ReadXMLid(dosya_yolu, NodetoUpdate);
             if (HataMesajiMi(result))
             {
-                // Strips the six-character "@HATA@" marker, so an unknown key returns " ID YOK."
-                // followed by the key, and callers can no longer recognise it with HataMesajiMi.
-                result = result.Substring(6);
+                // An unknown key returns ReadXMLid's "@HATA@ ID YOK." text, which callers
+                // recognise with HataMesajiMi.
                 return result;
             }
             else
@@ -225,12 +224,12 @@ namespace Fonks_Lib
 
         public void WriteXMLOnlyOne(string YazilacakBilgi)
         {
-            string dosya_yolu = GetEXEPath() + "Test.xml";
+            string dosya_yolu = GetEXEPath() + "test.xml";
             XmlDocument MyXml = new XmlDocument();
             MyXml.Load(dosya_yolu);
-            string XMLid = "124";
+            string XMLid = "124^";
 
-            XmlNodeList nodes = MyXml.SelectNodes("UpdateTarihi");
+            XmlNodeList nodes = MyXml.SelectNodes("Prog_Ayarlari");
             foreach (XmlNode node in nodes)
             {
                 string pdfid = node.SelectSingleNode("UpdateTarihi").InnerText;

@@ -82,9 +82,9 @@ namespace Namaz_Zamanı2
 			// Bound even when the query fails, so a failure replaces the previous rows instead of
 			// keeping them.
 			DataTable DT = new DataTable(); 
+            OleDbConnection Conn = new OleDbConnection();
             try
             {
-                    OleDbConnection Conn = new OleDbConnection();
                     Conn.ConnectionString = MyConnection2;
                     Conn.Open();
      
@@ -96,7 +96,8 @@ namespace Namaz_Zamanı2
                     // as "05:32".
                     objCmdSelect.CommandText = "SELECT TOP " +  SorguSatir + " Kimlik,MiladiTarih,HicriTarih,Left(Imsak,5) as Imsak,Left(Gunes,5)  as Gunes, Left(Ogle,5)  as Ogle,Left(Ikindi,5)  as Ikindi,Left(Aksam,5)  as Aksam,Left(Yatsi,5)  as Yatsi FROM " + TblName + FiltreSTR + " order by MiladiTarih";
 
-                    // With CloseConnection, closing the reader also closes Conn.
+                    // With CloseConnection, closing the reader also closes Conn; the catch closes it
+                    // when the query fails.
                     OleDbDataReader objDR = objCmdSelect.ExecuteReader(CommandBehavior.CloseConnection);
 	 				DT = new DataTable(); 
 					DT.Load(objDR);
@@ -104,6 +105,7 @@ namespace Namaz_Zamanı2
             	}
             catch (Exception a)
             {
+                Conn.Close();
                 System.Windows.Forms.MessageBox.Show(" OLEDB Connection FAILED:." + a.Message + "<<", "HATA !!!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             NamazVakitleriTablosu_radGridView.DataSource = DT;
@@ -162,7 +164,7 @@ namespace Namaz_Zamanı2
             NamazVakitleriTablosu_radGridView.MasterTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
             GridViewSummaryRowItem summaryRowItem = new GridViewSummaryRowItem();
             summaryRowItem.Add(new GridViewSummaryItem("Kimlik", "Satır :", GridAggregateFunction.Count));
-            summaryRowItem.Add(new GridViewSummaryItem("MiladiTarih", "{0:#,###0}", GridAggregateFunction.Max));
+            summaryRowItem.Add(new GridViewSummaryItem("MiladiTarih", "{0:dd.MM.yyyy}", GridAggregateFunction.Max));
             this.NamazVakitleriTablosu_radGridView.MasterTemplate.SummaryRowsBottom.Add(summaryRowItem);
             this.NamazVakitleriTablosu_radGridView.MasterView.SummaryRows[0].PinPosition = Telerik.WinControls.UI.PinnedRowPosition.Bottom;
         }

@@ -44,10 +44,10 @@ namespace Namaz_Zamanı2
 
             string loc = Program.SaatBildirFrmLocation; //400,500
             string[] locspl = loc.Split(',');
-            // X is always replaced. With only one value, Y keeps its corner default.
-            X = fn.SayiyiIntCevirSifir(locspl[0]);
-            if (locspl.Length == 2) //Eger iki değer varsa Y değerini okuyabiliriz.
+            // Without two values (nothing saved) both keep their corner defaults.
+            if (locspl.Length == 2) //Eger iki değer varsa X ve Y değerlerini okuyabiliriz.
             {
+                X = fn.SayiyiIntCevirSifir(locspl[0]);
                 Y = fn.SayiyiIntCevirSifir(locspl[1]);
             }
 
@@ -159,7 +159,6 @@ namespace Namaz_Zamanı2
                 KonumveFontBilgileriniXMLdenGetir();
 
                 FontBuyuklugu = InitialFontSize;
-                LOC = OrgLoc;
 
                 Aktar_LBL.BackColor = Color.Green;
                 Aktar_LBL.ForeColor = Color.Black;
@@ -167,6 +166,9 @@ namespace Namaz_Zamanı2
                 Opacity = 1;
 
                 EfektliOlarakBuyukKucult(FontBuyuklugu);
+                // The corner default is worked out again from the size the form shrank back to.
+                SaatBildirLocSetFromProgramVar();
+                LOC = OrgLoc;
             }
             
             this.Location = LOC;
@@ -267,8 +269,8 @@ namespace Namaz_Zamanı2
             }
 
             
-            // The text is laid out as X*Y*message, the format TestForm splits on '*', so the
-            // message must hold no '*'. In test mode it is shown in a TestForm.
+            // The text is laid out as X*Y*message, the format TestForm splits on the first two
+            // '*'. In test mode it is shown in a TestForm.
             TextBox MesajAktar = new TextBox();
             int testLocY = fn.RasgeleSayi(200, 500);
             int testLocX = -1700 + fn.RasgeleSayi(200, 500);
@@ -394,10 +396,9 @@ namespace Namaz_Zamanı2
             string labeldegeri = FormModu_LBL.Text;
             if (labeldegeri == "N")
             {
-                // The text is set before the flag, so the TextChanged this raises sees the
-                // previous UyariModuAktif.
-                FormModu_LBL.Text = "U";
+                // The flag is set before the text, so the TextChanged this raises enlarges the form.
                 UyariModuAktif = true;
+                FormModu_LBL.Text = "U";
             }
             else
             {

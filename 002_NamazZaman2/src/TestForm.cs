@@ -13,7 +13,7 @@ namespace Namaz_Zamanı2
         {
             InitializeComponent();
             // Expects X*Y*text. Fewer than three parts, or a non-integer X or Y, throws here.
-            string[] lines = MesajAktar.Text.Split('*');
+            string[] lines = MesajAktar.Text.Split(new char[] { '*' }, 3);
             LocX = Convert.ToInt32(lines[0]);
             LocY = Convert.ToInt32(lines[1]);
             string yazilacakyazi = lines[2];

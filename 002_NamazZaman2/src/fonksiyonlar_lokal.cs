@@ -12,7 +12,7 @@ namespace Namaz_Zamanı2
     class fonksiyonlar_lokal
     {
         bool showError = true;      // Bu true olmadığı sürece registry hataları MESAJ olarak gösterilmez.
-        private string SubKey = "HKEY_CURRENT_USER\\Software\\Obvolor Yazılım\\Namaz Zamanı";
+        private string SubKey = "Software\\Obvolor Yazılım\\Namaz Zamanı";
 
         private RegistryKey BaseRegistryKey = Registry.CurrentUser;
         public string NL = System.Environment.NewLine;
@@ -69,7 +69,7 @@ namespace Namaz_Zamanı2
         }
         public void RegistryeAyarlariYaz(string Anahtar, string Deger)
         {
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Obvolor Yazılım\\Namaz Zamanı", Anahtar, Deger);
+            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Obvolor Yazılım\\Namaz Zamanı", Anahtar.ToUpper(), Deger);
         }
         public string RegistryRead(string KeyName)
         {
@@ -89,7 +89,7 @@ namespace Namaz_Zamanı2
                 {
                     // The value name is upper-cased on both read and write. A non-string value
                     // fails the cast and yields null, with a message shown when showError is set.
-                    return (string)sk1.GetValue(KeyName.ToUpper());
+                    using (sk1) return (string)sk1.GetValue(KeyName.ToUpper());
                 }
                 catch (Exception e)
                 {
@@ -104,8 +104,8 @@ namespace Namaz_Zamanı2
             {
                 RegistryKey rk = this.BaseRegistryKey;
                 // CreateSubKey opens the key if it exists, otherwise creates it.
-                RegistryKey sk1 = rk.CreateSubKey(this.SubKey);
-                sk1.SetValue(KeyName.ToUpper(), Value);
+                using (RegistryKey sk1 = rk.CreateSubKey(this.SubKey))
+                    sk1.SetValue(KeyName.ToUpper(), Value);
 
                 return true;
             }
@@ -198,13 +198,13 @@ namespace Namaz_Zamanı2
             return SQLegelDT;
         }
         /// <summary>
-        /// Drops the time part by formatting to day-level text and parsing it back with the current
-        /// thread culture.
+        /// Drops the time part by formatting to day-level text and parsing it back in the same
+        /// format, whatever the thread culture.
         /// </summary>
         public DateTime TarihSaatsiz(DateTime Tarih_)
         {
             string Tarih2Str = Tarih_.ToString("dd.MM.yyyy");
-            DateTime result2 = Convert.ToDateTime(Tarih2Str);
+            DateTime result2 = DateTime.ParseExact(Tarih2Str, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture);
 
             return result2;
         }
@@ -285,10 +285,10 @@ namespace Namaz_Zamanı2
             DateTime KibleSaati = DateTime.MinValue;
 
 
+            System.Data.OleDb.OleDbConnection MyConnection
+              = new System.Data.OleDb.OleDbConnection();
             try
             {
-                System.Data.OleDb.OleDbConnection MyConnection
-                  = new System.Data.OleDb.OleDbConnection();
                 MyConnection.ConnectionString = ConnectionString;
                 MyConnection.Open();
 
@@ -300,8 +300,8 @@ namespace Namaz_Zamanı2
 
                 System.Data.OleDb.OleDbCommand Command = MyConnection.CreateCommand();
                 Command.CommandText = "SELECT * FROM " + TakvimTabloAdi + " where MiladiTarih = #" + Tarih2Str + "#";
-                // With CloseConnection, closing the reader also closes the connection, which is
-                // why the connection is never closed directly here.
+                // With CloseConnection, closing the reader also closes the connection; the catch
+                // closes it when the query fails.
                 System.Data.OleDb.OleDbDataReader Reader = Command.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
 
                 System.Data.DataTable Tablom = new System.Data.DataTable();
@@ -361,13 +361,15 @@ namespace Namaz_Zamanı2
             }
             catch (Exception ex)
             {
+                MyConnection.Close();
                 ReturnValsForTest[0] = "HATA";
                 ReturnValsForTest[1] += NL + " OLEDB Connection FAILED: " + ex.Message;
+                return ReturnValsForTest;
             }
 
             // This runs after the try/catch, so Tur values are formatted from whatever the loop
             // assigned. Times that were never assigned stay DateTime.MinValue and print as
-            // "00:00".
+            // "00:00". An error returns above with its "HATA" marker.
             if (TakvimAdi == "Tur") // Türkiye sadece saat:dk hassasiyetinde tutuluyor
             {
                 ReturnValsForTest[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
@@ -452,10 +454,10 @@ namespace Namaz_Zamanı2
             string WF_Boylam = "-1";
             string ServerDk_Bolge = "-1";
             string ServerDk_Yuvarlak = "-1";
+            System.Data.OleDb.OleDbConnection MyConnection
+              = new System.Data.OleDb.OleDbConnection();
             try
             {
-                System.Data.OleDb.OleDbConnection MyConnection
-                  = new System.Data.OleDb.OleDbConnection();
                 MyConnection.ConnectionString = ConnectionString;
                 MyConnection.Open();
 
@@ -481,6 +483,7 @@ namespace Namaz_Zamanı2
             }
             catch (Exception ex)
             {
+                MyConnection.Close();
                 pDATA[0] = "HATA";
                 pDATA[1] += NL + " OLEDB Connection FAILED: " + ex.Message;
             }

@@ -1,9 +1,10 @@
 // STAND-IN for Microsoft SQL Server, for Fonks_Lib's SQLWorks and Fonksiyonlar. SQL Server can't
 // be had here and no registry serves anything that speaks its protocol. This small console
 // program listens on 127.0.0.1 (port 1433 unless given another) and speaks enough TDS 7.4 for
-// Mono's own System.Data.SqlClient: pre-login with no encryption, login, SQL batches, result sets
-// with typed columns and rows, row counts, and errors as SQL Server error tokens. Each batch runs
-// on SQLite (Mono.Data.Sqlite) after the rewrites in TSqlCevirici.
+// Mono's own System.Data.SqlClient: pre-login with no encryption, login, SQL batches, commands
+// with text parameters (RPC sp_executesql), result sets with typed columns and rows,
+// row counts, and errors as SQL Server error tokens. Each batch runs on SQLite (Mono.Data.Sqlite)
+// after the rewrites in TSqlCevirici, its parameters bound by name.
 //   mono SqlServerStub.exe [port] [schema.sql]
 using System;
 using System.Collections.Generic;
@@ -81,7 +82,8 @@ namespace SqlServerStub
                     {
                         if (tip == 0x12) Gonder(ag, OnGirisCevabi());
                         else if (tip == 0x10) { dil = cevirici.VarsayilanDil; Gonder(ag, GirisCevabi()); }
-                        else if (tip == 0x01) Gonder(ag, Calistir(BatchMetni(mesaj), ref dil));
+                        else if (tip == 0x01) Gonder(ag, Calistir(BatchMetni(mesaj), ref dil, null));
+                        else if (tip == 0x03) Gonder(ag, Calistir(null, ref dil, mesaj));
                         else if (tip == 0x06) { var y = new TdsYazici(); y.Done(0x0020, 0, false); Gonder(ag, y.Bitir()); }
                     }
                 }
@@ -162,6 +164,7 @@ namespace SqlServerStub
             var y = new TdsYazici();
             y.EnvChange(1, "O3Y", "master");
             y.EnvChange(4, PaketBoyu.ToString(), PaketBoyu.ToString());
+            y.HarmanlamaDegisti();
             y.LoginAck();
             y.Done(0, 0, false);
             return y.Bitir();
@@ -175,18 +178,55 @@ namespace SqlServerStub
             return Encoding.Unicode.GetString(mesaj, atla, mesaj.Length - atla);
         }
 
-        private byte[] Calistir(string tsql, ref string dil)
+        /// <summary>
+        /// RPC request for sp_executesql (by id 10 or by name): @stmt, @params, then the values, each
+        /// as its name, a status byte, its type and its value. SqlClient sends text as nvarchar(n).
+        /// </summary>
+        private static string RpcMetni(byte[] mesaj, Dictionary<string, object> parametreler)
+        {
+            int i = BitConverter.ToUInt16(mesaj, 0) == 0xFFFF ? 0 : BitConverter.ToInt32(mesaj, 0);
+            if (i < 4 || i > mesaj.Length) i = 0;
+            int adUzunlugu = BitConverter.ToUInt16(mesaj, i);
+            i += 2 + (adUzunlugu == 0xFFFF ? 2 : adUzunlugu * 2) + 2;
+            var degerler = new List<KeyValuePair<string, object>>();
+            while (i < mesaj.Length)
+            {
+                int n = mesaj[i++];
+                string ad = Encoding.Unicode.GetString(mesaj, i, n * 2);
+                i += n * 2 + 1;
+                if (mesaj[i] != 0xE7 || BitConverter.ToUInt16(mesaj, i + 1) == 0xFFFF)
+                    throw new SqlHatasi(8016, "Only nvarchar(n) parameters are supported here.");
+                i += 1 + 2 + 5;
+                int uzunluk = BitConverter.ToUInt16(mesaj, i);
+                i += 2;
+                object deger = DBNull.Value;
+                if (uzunluk != 0xFFFF)
+                {
+                    deger = Encoding.Unicode.GetString(mesaj, i, uzunluk);
+                    i += uzunluk;
+                }
+                degerler.Add(new KeyValuePair<string, object>(ad, deger));
+            }
+            for (int k = 2; k < degerler.Count; k++) parametreler[degerler[k].Key] = degerler[k].Value;
+            return (string)degerler[0].Value;
+        }
+
+        /// <summary>tsql: a batch's text; or rpc: an RPC request, whose text and parameters are run.</summary>
+        private byte[] Calistir(string tsql, ref string dil, byte[] rpc)
         {
             var y = new TdsYazici();
             lock (kilit)
             {
                 try
                 {
+                    var parametreler = new Dictionary<string, object>();
+                    if (rpc != null) tsql = RpcMetni(rpc, parametreler);
                     string sql = cevirici.Cevir(tsql, ref dil);
                     if (sql.Trim().Length == 0) { y.Done(0, 0, false); return y.Bitir(); }
                     using (var c = vt.CreateCommand())
                     {
                         c.CommandText = sql;
+                        foreach (var p in parametreler) c.Parameters.AddWithValue(p.Key, p.Value);
                         using (SqliteDataReader r = c.ExecuteReader())
                         {
                             bool sonucVar = false;
@@ -250,6 +290,14 @@ namespace SqlServerStub
         {
             var g = new TdsYazici();
             g.B(tip); g.BVarchar(yeni); g.BVarchar(eski);
+            Jeton(0xE3, g.Bitir());
+        }
+
+        /// <summary>ENVCHANGE 7: the collation that SqlClient writes with each text parameter.</summary>
+        public void HarmanlamaDegisti()
+        {
+            var g = new TdsYazici();
+            g.B(7); g.B((byte)Harmanlama.Length); g.Y(Harmanlama); g.B(0);
             Jeton(0xE3, g.Bitir());
         }
 

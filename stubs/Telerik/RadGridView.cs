@@ -179,7 +179,7 @@ namespace Telerik.WinControls.UI
         public GridAggregateFunction Aggregate { get; private set; }
 
         /// <summary>The item's aggregate over the bound rows, in its format.</summary>
-        public string Evaluate(DataTable tablo, GridViewDataColumn kolon)
+        public string Evaluate(DataTable tablo)
         {
             if (tablo == null || !tablo.Columns.Contains(Name)) return "";
             object deger;
@@ -188,9 +188,6 @@ namespace Telerik.WinControls.UI
             else
                 deger = tablo.Rows.Cast<DataRow>().Select(r => r[Name]).Where(v => v != DBNull.Value).OrderByDescending(v => v).FirstOrDefault();
             if (deger == null) return FormatString;
-            // A number format says nothing to a date: the date shows as its column shows it.
-            if (deger is DateTime)
-                return ((DateTime)deger).ToString(kolon == null || string.IsNullOrEmpty(kolon.DefaultCellStyle.Format) ? "d" : kolon.DefaultCellStyle.Format);
             // A format with no place for the value is its caption.
             if (!FormatString.Contains("{0")) return FormatString + " " + deger;
             return string.Format(FormatString, deger);
@@ -330,7 +327,7 @@ namespace Telerik.WinControls.UI
         {
             var satirlar = new List<string[]>();
             foreach (GridViewSummaryRowItem satir in MasterTemplate.SummaryRowsBottom)
-                satirlar.Add(satir.Select(o => o.Evaluate(izgara.DataSource as DataTable, Columns[o.Name])).ToArray());
+                satirlar.Add(satir.Select(o => o.Evaluate(izgara.DataSource as DataTable)).ToArray());
             ozet.Goster(izgara, MasterTemplate.SummaryRowsBottom, satirlar);
         }
     }
