@@ -139,7 +139,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select max(TeklifNo) FROM Teklifler_TBL WHERE (TeklifNo LIKE '" + SQLMetniKacisla(MusteriKodu.Trim()) + "-" + Yil.Substring(2, 2) + "%')";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(460, "DegistirEnSonTeklifNo_Getir", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string Gelen = sw.SelectTekSonucGetir(ts, false);
             return Gelen;
 
@@ -162,7 +162,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select TeklifID from dbo.Teklifler_TBL where  TeklifNo='" + SQLMetniKacisla(TeklifNo) + "'";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(488, "DegistirTeklifID_Getir", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string Gelen = sw.SelectTekSonucGetir(ts, false);
 
             return Gelen;
@@ -176,7 +176,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select [dbo].[TeklifinYeniRevNoGetir]('" + SQLMetniKacisla(TeklifNo) + "')";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(508, "DegistirTeklificinYeniRevNo_Getir", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string Gelen = sw.SelectTekSonucGetir(ts, false);
 
             return Gelen;
@@ -189,7 +189,7 @@ namespace Fonks_Lib
             ts.TBLFields = new Hashtable();
             ts.TBLName = "dbo.MalzemeTalepFormu_TBL";
             ts.WhereString = " TalepKodu='" + SQLMetniKacisla(TalepKodu) + "'";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(527, "MTF_TalepKoduKullanilmisMi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             bool Gelen = sw.SelectResultExist(ts, false);
             return Gelen;
 
@@ -214,7 +214,7 @@ namespace Fonks_Lib
 
             ts.TBLFields = new Hashtable();
             ts.TBLName = "dbo.Teklifler_TBL";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(554, "DegistirKullanUPDATEliMetod", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             ts.WhereString = "TeklifID='" + SQLMetniKacisla(TeklifID) + "'";
             HTEkle(ts.TBLFields, 'S', "TeklifNo", "NULL");
 
@@ -419,7 +419,7 @@ namespace Fonks_Lib
             ts.TBLFields = new Hashtable();
             ts.TBLName = @"[Odalar_TBL]";
             ts.WhereString = " [OdaNo]='" + SQLMetniKacisla(OdaNo) + "'";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(864, "OdaNoGirilmisMi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             bool Gelen = sw.SelectResultExist(ts, false);
             return Gelen;
         }
@@ -438,7 +438,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select [dbo].[YeniIsemriNoGetir]()";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(877, "DegistirYeniIsEmriNo_Getir", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string Gelen = sw.SelectTekSonucGetir(ts, false);
 
             return Gelen;
@@ -544,21 +544,21 @@ namespace Fonks_Lib
             ts.TBLFields = new Hashtable();
             ts.TBLName = Tbl;
             ts.WhereString = " ID <> 0";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(954, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             int KayitSayisi = sw.SelectResultCount(ts, false);
             int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select AD from " + Tbl + " Where ID=" + RND.ToString();
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(961, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string AdGelen = sw.SelectTekSonucGetir(ts, false);
 
             //Soyad Bulma
             ts.TBLName = "dbo.Ademo_Soyad_TBL_RND ";
             ts.WhereString = "ID <>0";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(968, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             KayitSayisi = sw.SelectResultCount(ts, false);
             int RNDSoyad = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select Soyad from dbo.Ademo_Soyad_TBL_RND Where ID=" + RNDSoyad.ToString();
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(975, "RastgeleOgrenciAdiSoyadi", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             string SoyadGelen = sw.SelectTekSonucGetir(ts, false);
 
             AdSoyad[0] = AdGelen;
@@ -596,11 +596,11 @@ namespace Fonks_Lib
             ts.TBLFields = new Hashtable();
             ts.TBLName = Tbl;
             ts.WhereString = " ID <> 0";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1029, "RastgeleDogumYeri", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             int KayitSayisi = sw.SelectResultCount(ts, false);
             int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select IlceAdi from " + Tbl + " Where ID=" + RND.ToString();
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1036, "RastgeleDogumYeri", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             DYer = sw.SelectTekSonucGetir(ts, false);
             return DYer;
         }
@@ -616,11 +616,11 @@ namespace Fonks_Lib
             ts.TBLFields = new Hashtable();
             ts.TBLName = Tbl;
             ts.WhereString = " [UnvID] <> 0";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1058, "RastgeleUnv_Bolum", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             int KayitSayisi = sw.SelectResultCount(ts, false);
             int RND = RasgeleSayi(1, KayitSayisi + 1);
             ts.SelectString = "select UnvAdi, UnvBolumu from " + Tbl + " Where [UnvID]=" + RND.ToString();
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(1065, "RastgeleUnv_Bolum", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             ts = sw.SelectBirSatırSonucGetir(ts, false);
             GelenVeriler[0] = ts.TBLFields["UnvAdi"].ToString();
             GelenVeriler[1] = ts.TBLFields["UnvBolumu"].ToString();
@@ -853,7 +853,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select ID, position from dbo.O3Y_Users_TBL where User_Name Collate Turkish_CS_AI ='" + SQLMetniKacisla(UserName_) + "' and Password_ Collate Turkish_CS_AS ='" + SQLMetniKacisla(Password_) + "' ";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(171, "LoginControl", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             ts = sw.SelectBirSatırSonucGetir(ts, false);
             if (ts.SelectRowsCount > 0)
             {
@@ -866,7 +866,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts1 = new SQLWorks.TableStruct();
             ts1.TBLFields = new Hashtable();
             ts1.TBLName = "O3Y_Users_TBL";
-            ts1.KodSatirNumarasi = sw1.DosyaAdi_MetodAdiveSatirNo(187, "LoginControl", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts1.KodSatirNumarasi = sw1.DosyaAdi_MetodAdiveSatirNo();
             string SonucMesaj;
             if (KullaniciID == "@YOK@")
             {
@@ -926,7 +926,7 @@ namespace Fonks_Lib
             HTEkle(ts.TBLFields, 'S', "AppVersion", ProgramVersiyonu());
             HTEkle(ts.TBLFields, 'S', "LogResult", LogResult_);
             HTEkle(ts.TBLFields, 'S', "MonitorRes", MonitorResInfo());
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(265, "UsersLoging", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             Sonuc = sw.Insert(ts, false);
 
             return Sonuc;
@@ -947,7 +947,7 @@ namespace Fonks_Lib
             SQLWorks.TableStruct ts = new SQLWorks.TableStruct();
             ts.TBLFields = new Hashtable();
             ts.SelectString = "select Status_ from dbo.O3Y_Users_TBL where User_Name='" + SQLMetniKacisla(UserName_) + "'";
-            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo(291, "LoginStatus", @"D:\MYDOCS\Visual Studio Projects\O3Y\Fonks_Lib\Fonksiyonlar.cs");
+            ts.KodSatirNumarasi = sw.DosyaAdi_MetodAdiveSatirNo();
             Sonuc = sw.SelectTekSonucGetir(ts, false);
             Sonuc = Sonuc.Trim();
             return Sonuc;
