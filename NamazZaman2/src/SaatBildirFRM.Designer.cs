@@ -84,9 +84,7 @@ namespace Namaz_Zamanı2
             // FontuBuyuttoolStripMenuItem1
             // 
             this.FontuBuyuttoolStripMenuItem1.Name = "FontuBuyuttoolStripMenuItem1";
-            this.FontuBuyuttoolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton)
-                        | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.FontuBuyuttoolStripMenuItem1.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Up)));
             this.FontuBuyuttoolStripMenuItem1.Size = new System.Drawing.Size(31, 20);
             this.FontuBuyuttoolStripMenuItem1.Text = "Fontu Büyüt";
             this.FontuBuyuttoolStripMenuItem1.Click += new System.EventHandler(this.FontuBuyuttoolStripMenuItem1_Click);
@@ -94,8 +92,7 @@ namespace Namaz_Zamanı2
             // FontuKucult_toolStripMenuItem2
             // 
             this.FontuKucult_toolStripMenuItem2.Name = "FontuKucult_toolStripMenuItem2";
-            this.FontuKucult_toolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space)
-                        | System.Windows.Forms.Keys.Control)));
+            this.FontuKucult_toolStripMenuItem2.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Down)));
             this.FontuKucult_toolStripMenuItem2.Size = new System.Drawing.Size(31, 20);
             this.FontuKucult_toolStripMenuItem2.Text = "Fontu küçült";
             this.FontuKucult_toolStripMenuItem2.Click += new System.EventHandler(this.FontuKucult_toolStripMenuItem2_Click);
