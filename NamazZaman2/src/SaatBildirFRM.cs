@@ -7,13 +7,13 @@ namespace Namaz_Zamanı2
     public partial class SaatBildirFRM : Form
     {
         /// <summary>
-        /// link9 is the main window's label. The timer copies its text here on every tick, so both
+        /// KalanSure_Label is the main window's label. The timer copies its text here on every tick, so both
         /// windows show one value.
         /// </summary>
-        public SaatBildirFRM(System.Windows.Forms.Label link9)
+        public SaatBildirFRM(System.Windows.Forms.Label KalanSure_Label)
         {
             InitializeComponent();
-            AKtar_Label = link9; //2 sayfası arasında bağlantıyı bu şekilde kurabiliyoruz. İki sayfada da 2 ayrı LBL var ama AKtar_Label vasıtasıyla aslında tek bir labeli kullanıyoruz.
+            AKtar_Label = KalanSure_Label; //2 sayfası arasında bağlantıyı bu şekilde kurabiliyoruz. İki sayfada da 2 ayrı LBL var ama AKtar_Label vasıtasıyla aslında tek bir labeli kullanıyoruz.
 
             // The stored size is forced into 7..50, but AktarLBLFontBoyuAyarla then raises
             // anything under 30 to 30, so a stored 7 shows as 30.
@@ -66,25 +66,25 @@ namespace Namaz_Zamanı2
 
         private float SaatBildirFontBoyuKontrolEt(string saatbildirFontBoyu)
         {
-            float samafontboyuFLT;
+            float FontBoyuFLT;
             try
             {
                 // Any parse failure, or a value outside 7..50, gives 7. Parsing follows the
                 // current culture's decimal separator.
-                samafontboyuFLT = Convert.ToSingle(saatbildirFontBoyu);
+                FontBoyuFLT = Convert.ToSingle(saatbildirFontBoyu);
 
             }
             catch (Exception)
             {
-                samafontboyuFLT = 7;
+                FontBoyuFLT = 7;
             }
 
-            if (samafontboyuFLT > 50 || samafontboyuFLT < 7)
+            if (FontBoyuFLT > 50 || FontBoyuFLT < 7)
             {
-                samafontboyuFLT = 7;
+                FontBoyuFLT = 7;
             }
 
-            return samafontboyuFLT;
+            return FontBoyuFLT;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -222,21 +222,19 @@ namespace Namaz_Zamanı2
 
             for (int i=65; i<70; i++)
             {
-                double double_i = Convert.ToDouble(i);
-
                 // i/10 runs 6.5..6.9 rad, where sine rises from 0.22 to 0.58, so each step is
                 // larger than the last.
-                FormBuyuklugu_Adim = (float)(Math.Sin(double_i/10) * 200) * AdimParity;
+                FormBuyuklugu_Adim = (float)(Math.Sin(i/10.0) * 200) * AdimParity;
                 FormBuyuklugu += FormBuyuklugu_Adim;
 
                 // Both location steps use sine: 108..289 vertically and 151..405 horizontally. The
                 // form moves up-left while growing and down-right while shrinking.
-                int Sin_Loc_adim = Convert.ToInt32(((float)(Math.Sin(double_i/10) * 500 ) * AdimParity ) );
-                int Cos_Loc_adim = Convert.ToInt32(((float)(Math.Sin(double_i/10) * 700 ) * AdimParity) );
+                int Y_Loc_adim = Convert.ToInt32(((float)(Math.Sin(i/10.0) * 500 ) * AdimParity ) );
+                int X_Loc_adim = Convert.ToInt32(((float)(Math.Sin(i/10.0) * 700 ) * AdimParity) );
                 int X = this.Location.X;
                 int Y = this.Location.Y;
-                X -= Cos_Loc_adim;
-                Y -= Sin_Loc_adim;
+                X -= X_Loc_adim;
+                Y -= Y_Loc_adim;
 
 
 
@@ -258,14 +256,14 @@ namespace Namaz_Zamanı2
                     (i-64).ToString(),
                     fn.SayiyiFormatla(X.ToString("###"),6),
                     fn.SayiyiFormatla(Y.ToString("###"),6),
-                    fn.SayiyiFormatla(Sin_Loc_adim.ToString("###"),6),
+                    fn.SayiyiFormatla(Y_Loc_adim.ToString("###"),6),
                     fn.SayiyiFormatla(FormBuyuklugu.ToString("###"),6),
                     fn.SayiyiFormatla(FormBuyuklugu_Adim.ToString("###"),6)
                     )+ NL;
 
                 this.Location = new Point(X, Y);
                 // The pause follows the vertical step, so later steps wait longer.
-                fn.Delay(Math.Abs(Sin_Loc_adim));
+                fn.Delay(Math.Abs(Y_Loc_adim));
             }
 
             
@@ -323,26 +321,26 @@ namespace Namaz_Zamanı2
 
         private void FontuBuyuttoolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            float Fontuklugu = Aktar_LBL.Font.Size;
+            float FontBuyuklugu = Aktar_LBL.Font.Size;
             // The stored text uses "###", so fractional sizes are rounded. It is saved at once,
             // unlike the position.
-            Fontuklugu+=2;
-            if (Fontuklugu > 50)
-                Fontuklugu = 50;
-            AktarLBLFontBoyuAyarla(Fontuklugu);
-            Program.SaatbildirFontBoyu = Fontuklugu.ToString("###");
+            FontBuyuklugu+=2;
+            if (FontBuyuklugu > 50)
+                FontBuyuklugu = 50;
+            AktarLBLFontBoyuAyarla(FontBuyuklugu);
+            Program.SaatbildirFontBoyu = FontBuyuklugu.ToString("###");
             Fn.SaatBildirFontBoyuKaydet(Program.SaatbildirFontBoyu);
         }
 
         private void FontuKucult_toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            float Fontuklugu = Aktar_LBL.Font.Size;
-            Fontuklugu-=2 ;
+            float FontBuyuklugu = Aktar_LBL.Font.Size;
+            FontBuyuklugu-=2 ;
             // From 30 this stores 28 while the label stays at 30.
-            if (Fontuklugu < 7)
-                Fontuklugu = 7;
-            AktarLBLFontBoyuAyarla(Fontuklugu);
-            Program.SaatbildirFontBoyu = Fontuklugu.ToString("###");
+            if (FontBuyuklugu < 7)
+                FontBuyuklugu = 7;
+            AktarLBLFontBoyuAyarla(FontBuyuklugu);
+            Program.SaatbildirFontBoyu = FontBuyuklugu.ToString("###");
             Fn.SaatBildirFontBoyuKaydet(Program.SaatbildirFontBoyu);
         }
 
@@ -377,10 +375,9 @@ namespace Namaz_Zamanı2
             else
             {
                 XW.ProgAyarlariniGuncelleXML("SaatBildirFrmLocation", formlok);
-                string samafontboyu = Program.SaatbildirFontBoyu;
                 // This saves Program.SaatbildirFontBoyu, which can differ from the size on screen,
                 // for example after the warning enlargement.
-                XW.ProgAyarlariniGuncelleXML("SaatBildirFontBoyu", samafontboyu);
+                XW.ProgAyarlariniGuncelleXML("SaatBildirFontBoyu", Program.SaatbildirFontBoyu);
             }
             
 
