@@ -65,7 +65,7 @@ namespace Tests
             DateTimePicker dtp = Alan<DateTimePicker>(liste, "BaslamaTarihi_DTP");
             dtp.Value = Gun;
             dtp.Checked = baslangicli;
-            Alan<TextBox>(liste, "TaskCenterTOP100_TXT").Text = satir;
+            Alan<TextBox>(liste, "SorguSatir_TXT").Text = satir;
             Alan<Button>(liste, "NamazVakitleri_srg_BTN").PerformClick();
             Application.DoEvents();
             return Alan<RadGridView>(liste, "NamazVakitleriTablosu_radGridView");

@@ -4,8 +4,8 @@ namespace Namaz_Zamanı2
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.TextBox TaskCenterTOP100_TXT;
-        private System.Windows.Forms.Button IsMerkSrgExceleExport_BTN;
+        private System.Windows.Forms.TextBox SorguSatir_TXT;
+        private System.Windows.Forms.Button ExceleExport_BTN;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button NamazVakitleri_srg_BTN;
         private Telerik.WinControls.UI.RadGridView NamazVakitleriTablosu_radGridView;
@@ -28,8 +28,8 @@ namespace Namaz_Zamanı2
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NamazVakitleriListesi));
             this.panel2 = new System.Windows.Forms.Panel();
             this.BaslamaTarihi_DTP = new System.Windows.Forms.DateTimePicker();
-            this.TaskCenterTOP100_TXT = new System.Windows.Forms.TextBox();
-            this.IsMerkSrgExceleExport_BTN = new System.Windows.Forms.Button();
+            this.SorguSatir_TXT = new System.Windows.Forms.TextBox();
+            this.ExceleExport_BTN = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
             this.NamazVakitleri_srg_BTN = new System.Windows.Forms.Button();
             this.NamazVakitleriTablosu_radGridView = new Telerik.WinControls.UI.RadGridView();
@@ -45,8 +45,8 @@ namespace Namaz_Zamanı2
             // panel2
             // 
             this.panel2.Controls.Add(this.BaslamaTarihi_DTP);
-            this.panel2.Controls.Add(this.TaskCenterTOP100_TXT);
-            this.panel2.Controls.Add(this.IsMerkSrgExceleExport_BTN);
+            this.panel2.Controls.Add(this.SorguSatir_TXT);
+            this.panel2.Controls.Add(this.ExceleExport_BTN);
             this.panel2.Controls.Add(this.label3);
             this.panel2.Controls.Add(this.NamazVakitleri_srg_BTN);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
@@ -63,25 +63,25 @@ namespace Namaz_Zamanı2
             this.BaslamaTarihi_DTP.Size = new System.Drawing.Size(200, 20);
             this.BaslamaTarihi_DTP.TabIndex = 104;
             // 
-            // TaskCenterTOP100_TXT
+            // SorguSatir_TXT
             // 
-            this.TaskCenterTOP100_TXT.Location = new System.Drawing.Point(329, 10);
-            this.TaskCenterTOP100_TXT.Name = "TaskCenterTOP100_TXT";
-            this.TaskCenterTOP100_TXT.Size = new System.Drawing.Size(31, 20);
-            this.TaskCenterTOP100_TXT.TabIndex = 103;
-            this.TaskCenterTOP100_TXT.Text = "100";
-            this.TaskCenterTOP100_TXT.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.SorguSatir_TXT.Location = new System.Drawing.Point(329, 10);
+            this.SorguSatir_TXT.Name = "SorguSatir_TXT";
+            this.SorguSatir_TXT.Size = new System.Drawing.Size(31, 20);
+            this.SorguSatir_TXT.TabIndex = 103;
+            this.SorguSatir_TXT.Text = "100";
+            this.SorguSatir_TXT.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // IsMerkSrgExceleExport_BTN
+            // ExceleExport_BTN
             // 
-            this.IsMerkSrgExceleExport_BTN.BackgroundImage = global::Namaz_Zamanı2.Properties.Resources.Excel_2013_48;
-            this.IsMerkSrgExceleExport_BTN.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.IsMerkSrgExceleExport_BTN.Location = new System.Drawing.Point(498, 7);
-            this.IsMerkSrgExceleExport_BTN.Name = "IsMerkSrgExceleExport_BTN";
-            this.IsMerkSrgExceleExport_BTN.Size = new System.Drawing.Size(30, 30);
-            this.IsMerkSrgExceleExport_BTN.TabIndex = 93;
-            this.IsMerkSrgExceleExport_BTN.UseVisualStyleBackColor = true;
-            this.IsMerkSrgExceleExport_BTN.Visible = false;
+            this.ExceleExport_BTN.BackgroundImage = global::Namaz_Zamanı2.Properties.Resources.Excel_2013_48;
+            this.ExceleExport_BTN.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.ExceleExport_BTN.Location = new System.Drawing.Point(498, 7);
+            this.ExceleExport_BTN.Name = "ExceleExport_BTN";
+            this.ExceleExport_BTN.Size = new System.Drawing.Size(30, 30);
+            this.ExceleExport_BTN.TabIndex = 93;
+            this.ExceleExport_BTN.UseVisualStyleBackColor = true;
+            this.ExceleExport_BTN.Visible = false;
             // 
             // label3
             // 

@@ -40,7 +40,7 @@ namespace Namaz_Zamanı2
         /// </summary>
         private void NamazVakitleri_srg_BTN_Click(object sender, EventArgs e)
         {
-            string SorguSatir = TaskCenterTOP100_TXT.Text;
+            string SorguSatir = SorguSatir_TXT.Text;
 
             string takvim = fn.SecilenTakvimKisa(Program.Secilen_Takvim);
             string FiltreSTR = " Where MiladiTarih is not null ";
@@ -61,8 +61,8 @@ namespace Namaz_Zamanı2
                  SorguSatir = "300";
             
             // The database is expected in a DB folder beside the executable.
-            string FileName = AppDomain.CurrentDomain.BaseDirectory;
-			string MyConnection2 = "Provider=Microsoft.Jet.OLEDB.4.0;" +  @"Data Source=" + FileName + "\\DB\\" + "NamazVakitleri.mdb" + ";Persist Security Info=True;Jet OLEDB:Database Password=myPassword;";
+            string EXEKok = AppDomain.CurrentDomain.BaseDirectory;
+			string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;" +  @"Data Source=" + EXEKok + "\\DB\\" + "NamazVakitleri.mdb" + ";Persist Security Info=True;Jet OLEDB:Database Password=myPassword;";
 			 
 			 
 			string TblName="";
@@ -85,7 +85,7 @@ namespace Namaz_Zamanı2
             OleDbConnection Conn = new OleDbConnection();
             try
             {
-                    Conn.ConnectionString = MyConnection2;
+                    Conn.ConnectionString = ConnectionString;
                     Conn.Open();
      
                     	 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -103,10 +103,10 @@ namespace Namaz_Zamanı2
 					DT.Load(objDR);
                   
             	}
-            catch (Exception a)
+            catch (Exception ex)
             {
                 Conn.Close();
-                System.Windows.Forms.MessageBox.Show(" OLEDB Connection FAILED:." + a.Message + "<<", "HATA !!!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(" OLEDB Connection FAILED:." + ex.Message + "<<", "HATA !!!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
             NamazVakitleriTablosu_radGridView.DataSource = DT;
 
@@ -120,18 +120,12 @@ namespace Namaz_Zamanı2
 		void NamazVakitleriTablosu_radGridView_ViewCellFormatting(object sender, CellFormattingEventArgs e)
         {
 
-            int RowIndx = e.ColumnIndex;
             string FldNm = e.Column.FieldName;
-            int ColId = e.RowIndex;
             RGW = NamazVakitleriTablosu_radGridView;
              
                 TWF.GridHeaderRenklendir(e, 0, 30, Color.YellowGreen);
                 TWF.GridiZebraYap(sender, e, Color.LightGreen);
   
-                // Yazı renkleri
-                Color w = Fn.rnkT;
-                Color r = Fn.rnkKirmizi;                // Yazı renkleri.
-                
                 // Rakam alanlar
                 TWF.GridDecCellFormatla(RGW, FldNm, "Kimlik", 40, "ID", "", Fn.ML, e, Fn.rnkSiyah, Fn.rnkT, Fn.Font1, false, true);
 				
