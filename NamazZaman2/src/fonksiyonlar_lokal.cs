@@ -22,10 +22,7 @@ namespace Namaz_Zamanı2
 
         public bool TestModAktifMi()
         {
-            bool TestModuAktifMi = false;
-
-            TestModuAktifMi = Program.Test_modu;
-            return TestModuAktifMi;
+            return Program.Test_modu;
         }
         public void TestModunuAktifYap(bool AktifOlsunMu)
         {   // Bu deger hiç düşünülmeden Test Modu Registry'e yazılabiliyor. Bu da Üretim modu ile Test modunun karışmasına sebebiyet veriyor :(
@@ -36,9 +33,7 @@ namespace Namaz_Zamanı2
         }
         public string GetEXEPath()
         {
-            string strModPath;
-            strModPath = AppDomain.CurrentDomain.BaseDirectory;
-            return strModPath;
+            return AppDomain.CurrentDomain.BaseDirectory;
         }
         public string ProgramVersiyonu()
         {
@@ -250,7 +245,7 @@ namespace Namaz_Zamanı2
             // Layout: slot 0 holds the date as dd.MM.yyyy or "HATA", slots 1–11 hold Imsak through
             // KibleSaati, and slot 12 holds HicriTarih (filled for Diy and Faz). On error, slots 1–3
             // carry the message, day and calendar.
-            string[] ReturnValsForTest = new string[14]; // StrNamazVakitleri değerleri fonksiyona atanır.
+            string[] StrNamazVakitleri = new string[14]; // StrNamazVakitleri değerleri fonksiyona atanır.
 
             string EXEKok = AppDomain.CurrentDomain.BaseDirectory;
             string ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;" +
@@ -264,11 +259,11 @@ namespace Namaz_Zamanı2
             if (TakvimAdi == "Faz") TakvimTabloAdi = "Vakitler_Faz";
             if (TakvimTabloAdi == "")
             {
-                ReturnValsForTest[0] = "HATA";
-                ReturnValsForTest[1] = "Takvim tablosu DB'de yok.";
-                ReturnValsForTest[2] = "Gün : " + Gun.ToString();
-                ReturnValsForTest[3] = "Takvim >>" + TakvimAdi + "<<";
-                return ReturnValsForTest;
+                StrNamazVakitleri[0] = "HATA";
+                StrNamazVakitleri[1] = "Takvim tablosu DB'de yok.";
+                StrNamazVakitleri[2] = "Gün : " + Gun.ToString();
+                StrNamazVakitleri[3] = "Takvim >>" + TakvimAdi + "<<";
+                return StrNamazVakitleri;
             }
 
             DateTime MiladiTarih = DateTime.MinValue;
@@ -310,11 +305,11 @@ namespace Namaz_Zamanı2
                 int TabRows = Tablom.Rows.Count;
                 if (TabRows == 0)
                 {
-                    ReturnValsForTest[0] = "HATA";
-                    ReturnValsForTest[1] = "Seçilen gün için namaz vakitleri bulunamadı.";
-                    ReturnValsForTest[2] = "Gün : " + Gun.ToString();
-                    ReturnValsForTest[3] = "Takvim >>" + TakvimAdi + "<<";
-                    return ReturnValsForTest;
+                    StrNamazVakitleri[0] = "HATA";
+                    StrNamazVakitleri[1] = "Seçilen gün için namaz vakitleri bulunamadı.";
+                    StrNamazVakitleri[2] = "Gün : " + Gun.ToString();
+                    StrNamazVakitleri[3] = "Takvim >>" + TakvimAdi + "<<";
+                    return StrNamazVakitleri;
                 }
                 // If several rows match the date, each row overwrites the previous values, so the
                 // last row wins.
@@ -340,19 +335,19 @@ namespace Namaz_Zamanı2
                     }
                     if (TakvimAdi == "Diy" || TakvimAdi == "Faz") // Diy ve Faz saniye hassasiyetinde tutuluyor
                     {
-                        ReturnValsForTest[12] = row["HicriTarih"].ToString();
-                        ReturnValsForTest[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
-                        ReturnValsForTest[1] = row["Imsak"].ToString();
-                        ReturnValsForTest[2] = row["Sabah"].ToString();
-                        ReturnValsForTest[3] = row["Gunes"].ToString();
-                        ReturnValsForTest[4] = row["Kusluk"].ToString();
-                        ReturnValsForTest[5] = row["Ogle"].ToString();
-                        ReturnValsForTest[6] = row["Ikindi"].ToString();
-                        ReturnValsForTest[7] = row["AsriSani"].ToString();
-                        ReturnValsForTest[8] = row["Aksam"].ToString();
-                        ReturnValsForTest[9] = row["Yatsi"].ToString();
-                        ReturnValsForTest[10] = row["ISani"].ToString();
-                        ReturnValsForTest[11] = row["KibleSaati"].ToString();
+                        StrNamazVakitleri[12] = row["HicriTarih"].ToString();
+                        StrNamazVakitleri[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
+                        StrNamazVakitleri[1] = row["Imsak"].ToString();
+                        StrNamazVakitleri[2] = row["Sabah"].ToString();
+                        StrNamazVakitleri[3] = row["Gunes"].ToString();
+                        StrNamazVakitleri[4] = row["Kusluk"].ToString();
+                        StrNamazVakitleri[5] = row["Ogle"].ToString();
+                        StrNamazVakitleri[6] = row["Ikindi"].ToString();
+                        StrNamazVakitleri[7] = row["AsriSani"].ToString();
+                        StrNamazVakitleri[8] = row["Aksam"].ToString();
+                        StrNamazVakitleri[9] = row["Yatsi"].ToString();
+                        StrNamazVakitleri[10] = row["ISani"].ToString();
+                        StrNamazVakitleri[11] = row["KibleSaati"].ToString();
                     }
 
 
@@ -362,9 +357,9 @@ namespace Namaz_Zamanı2
             catch (Exception ex)
             {
                 MyConnection.Close();
-                ReturnValsForTest[0] = "HATA";
-                ReturnValsForTest[1] += NL + " OLEDB Connection FAILED: " + ex.Message;
-                return ReturnValsForTest;
+                StrNamazVakitleri[0] = "HATA";
+                StrNamazVakitleri[1] += NL + " OLEDB Connection FAILED: " + ex.Message;
+                return StrNamazVakitleri;
             }
 
             // This runs after the try/catch, so Tur values are formatted from whatever the loop
@@ -372,20 +367,20 @@ namespace Namaz_Zamanı2
             // "00:00". An error returns above with its "HATA" marker.
             if (TakvimAdi == "Tur") // Türkiye sadece saat:dk hassasiyetinde tutuluyor
             {
-                ReturnValsForTest[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
-                ReturnValsForTest[1] = Imsak.ToString("HH:mm");
-                ReturnValsForTest[2] = Sabah.ToString("HH:mm");
-                ReturnValsForTest[3] = Gunes.ToString("HH:mm");
-                ReturnValsForTest[4] = Kusluk.ToString("HH:mm");
-                ReturnValsForTest[5] = Ogle.ToString("HH:mm");
-                ReturnValsForTest[6] = Ikindi.ToString("HH:mm");
-                ReturnValsForTest[7] = AsriSani.ToString("HH:mm");
-                ReturnValsForTest[8] = Aksam.ToString("HH:mm");
-                ReturnValsForTest[9] = Yatsi.ToString("HH:mm");
-                ReturnValsForTest[10] = ISani.ToString("HH:mm");
-                ReturnValsForTest[11] = KibleSaati.ToString("HH:mm");
+                StrNamazVakitleri[0] = MiladiTarih.ToString("dd.MM.yyyy"); ;
+                StrNamazVakitleri[1] = Imsak.ToString("HH:mm");
+                StrNamazVakitleri[2] = Sabah.ToString("HH:mm");
+                StrNamazVakitleri[3] = Gunes.ToString("HH:mm");
+                StrNamazVakitleri[4] = Kusluk.ToString("HH:mm");
+                StrNamazVakitleri[5] = Ogle.ToString("HH:mm");
+                StrNamazVakitleri[6] = Ikindi.ToString("HH:mm");
+                StrNamazVakitleri[7] = AsriSani.ToString("HH:mm");
+                StrNamazVakitleri[8] = Aksam.ToString("HH:mm");
+                StrNamazVakitleri[9] = Yatsi.ToString("HH:mm");
+                StrNamazVakitleri[10] = ISani.ToString("HH:mm");
+                StrNamazVakitleri[11] = KibleSaati.ToString("HH:mm");
             }
-            return ReturnValsForTest;
+            return StrNamazVakitleri;
         }
 
         /// <summary>
