@@ -93,7 +93,6 @@ class MyTelerikWinforms
             e.Row.Height = HeaderHeight;
 
         int sutunIndex = e.ColumnIndex;
-        int gradientStyle = 1;
 
         if (sutunIndex >= SutunBaslangici && sutunIndex <= SutunBitisi && e.RowIndex == -1)
         {
@@ -105,7 +104,7 @@ class MyTelerikWinforms
             e.CellElement.BackColor = BaslikAPRengi;
             // NumberOfColors 1 makes the fill a single colour. GradientStyle is not set here, so
             // the cell keeps its current gradient style.
-            e.CellElement.NumberOfColors = gradientStyle;
+            e.CellElement.NumberOfColors = 1;
             e.CellElement.DrawFill = true;
         }
 
@@ -146,9 +145,6 @@ class MyTelerikWinforms
 
     public void GridCBCellFormatla(RadGridView RGV, string eColumnFieldName, string SutunAdi, int genislik, string SutunBasligi, string FormatString_, System.Drawing.ContentAlignment TextAlignment_, CellFormattingEventArgs e, Color YaziRengi, Color ArkaPlanRengi, System.Drawing.Font YaziFontu, bool WrapText_)
     {
-       
-        string eField = eColumnFieldName;
-
         GridViewCommandColumn CommandColumn = RGV.Columns[SutunAdi] as GridViewCommandColumn;
         if (CommandColumn != null)
         {
@@ -170,7 +166,7 @@ class MyTelerikWinforms
 
         // The command column gets its width here, per data cell, through e.Column.Width, not on
         // the column object as the other column types do.
-        if (eField == SutunAdi)
+        if (eColumnFieldName == SutunAdi)
         {
             if (e.RowIndex != -1)
             {
@@ -202,7 +198,6 @@ class MyTelerikWinforms
     /// </summary>
     public void GridDecCellFormatla(RadGridView RGV, string eColumnFieldName, string SutunAdi, int genislik, string SutunBasligi, string FormatString_, ContentAlignment TextAlignment_, CellFormattingEventArgs e, Color YaziRengi, Color ArkaPlanRengi, System.Drawing.Font YaziFontu, bool WrapText_, bool ReadOnly_)
     {
-        string eField = eColumnFieldName;
         GridViewDecimalColumn Column_ = RGV.Columns[SutunAdi] as GridViewDecimalColumn;
 
 
@@ -231,7 +226,7 @@ class MyTelerikWinforms
                 Column_.MinWidth = genislik - 3;
         }
 
-        if (eField == SutunAdi)
+        if (eColumnFieldName == SutunAdi)
         {
             if (e.RowIndex != -1)
             {
@@ -257,7 +252,6 @@ class MyTelerikWinforms
 
     public void GridDTCellFormatla(RadGridView RGV, string eColumnFieldName, string SutunAdi, int genislik, string SutunBasligi, string FormatString_, ContentAlignment TextAlignment_, CellFormattingEventArgs e, Color YaziRengi, Color ArkaPlanRengi, System.Drawing.Font YaziFontu, bool WrapText_, bool ReadOnly_)
     {
-        string eField = eColumnFieldName;
         GridViewDateTimeColumn Column_ = RGV.Columns[SutunAdi] as GridViewDateTimeColumn;
 
 
@@ -279,7 +273,7 @@ class MyTelerikWinforms
                 Column_.MinWidth = genislik - 3;
         }
 
-        if (eField == SutunAdi)
+        if (eColumnFieldName == SutunAdi)
         {
             if (e.RowIndex != -1)
             {
@@ -302,8 +296,6 @@ class MyTelerikWinforms
     }
     public void GridTBCellFormatla(RadGridView RGV, string eColumnFieldName, string SutunAdi, int genislik, string SutunBasligi, string FormatString_, ContentAlignment TextAlignment_, CellFormattingEventArgs e, Color YaziRengi, Color ArkaPlanRengi, System.Drawing.Font YaziFontu, bool WrapText_, bool ReadOnly_)
     {
-        string eField = eColumnFieldName;
-
         GridViewTextBoxColumn Column_ = RGV.Columns[SutunAdi] as GridViewTextBoxColumn;
 
         if (Column_ != null)
@@ -324,7 +316,7 @@ class MyTelerikWinforms
             Column_.RowSpan = 500;
         }
 
-        if (eField == SutunAdi)
+        if (eColumnFieldName == SutunAdi)
         {
             if (e.RowIndex != -1)
             {
