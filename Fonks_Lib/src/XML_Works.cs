@@ -65,10 +65,8 @@ namespace Fonks_Lib
             // columns stay null.
             string[,] ID_DEGER = new string[2, 20];
 
-            string dosya_yolu = XMLFileName;
-
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(dosya_yolu);
+            xmldoc.Load(XMLFileName);
             XmlNodeList kategoriler = xmldoc.SelectNodes("Prog_Ayarlari/AYAR");
             int cntr = 0;
             foreach (XmlNode kategori in kategoriler)
@@ -83,13 +81,11 @@ namespace Fonks_Lib
         }
         public string ReadXMLid(string XMLFileName, string ID)
         {
-            string ID_ = "", ID__ = "";
+            string ID_ = "", Deger = "";
             string Hata_Mesaji = "@HATA@ ID YOK." + ID;
 
-            string dosya_yolu = XMLFileName;
-
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(dosya_yolu);
+            xmldoc.Load(XMLFileName);
             XmlNodeList kategoriler = xmldoc.SelectNodes("Prog_Ayarlari/AYAR");
             foreach (XmlNode kategori in kategoriler)
             {
@@ -98,10 +94,10 @@ namespace Fonks_Lib
                 ID_ = kategori.Attributes[0].Value;
                 // Reads the first child node, not the DEGER element by name, so an entry whose
                 // first child is something else returns that child's text.
-                ID__ = kategori.ChildNodes[0].InnerText;
+                Deger = kategori.ChildNodes[0].InnerText;
                 // The first entry with a matching id wins, so a duplicated id keeps returning the
                 // earliest value.
-                if (ID_ == ID) return ID__;
+                if (ID_ == ID) return Deger;
             }
 
             return Hata_Mesaji;
@@ -138,10 +134,9 @@ namespace Fonks_Lib
         {
             string result = "OK";
 
-            string dosya_yolu = XMLFileName;
             // Looks the key up first, so a missing key is reported as text and the file is neither
             // loaded for writing nor saved.
-            result = ReadXMLid(dosya_yolu, NodetoUpdate);
+            result = ReadXMLid(XMLFileName, NodetoUpdate);
             if (HataMesajiMi(result))
             {
                 // An unknown key returns ReadXMLid's "@HATA@ ID YOK." text, which callers
@@ -151,11 +146,11 @@ namespace Fonks_Lib
             else
             {
 
-                XmlDocument DeviceMasterXml = new XmlDocument();
-                DeviceMasterXml.Load(dosya_yolu);
+                XmlDocument xmldoc = new XmlDocument();
+                xmldoc.Load(XMLFileName);
 
                 XmlNode node = null;
-                foreach (XmlNode ayar in DeviceMasterXml.SelectNodes("Prog_Ayarlari/AYAR"))
+                foreach (XmlNode ayar in xmldoc.SelectNodes("Prog_Ayarlari/AYAR"))
                 {
                     XmlAttribute idAttr = ayar.Attributes["id"];
                     // Matches the attribute by name here, unlike ReadXMLid, which matches by
@@ -171,7 +166,7 @@ namespace Fonks_Lib
                 // is still null when that entry has no DEGER child.
                 node.InnerText = Value;
 
-                DeviceMasterXml.Save(dosya_yolu);
+                xmldoc.Save(XMLFileName);
 
                 return result;
             }
@@ -180,13 +175,11 @@ namespace Fonks_Lib
 
         public string[] ReadXML(string XMLFileName, string[] nodes)
         {
-            string dosya_yolu = XMLFileName;
-
             int cl = nodes.Length;
             string[] s = new string[cl];
 
             XmlDocument xmldoc = new XmlDocument();
-            xmldoc.Load(dosya_yolu);
+            xmldoc.Load(XMLFileName);
             // The root element is selected, so each name in nodes is a child path under
             // Prog_Ayarlari, and a missing child makes SelectSingleNode return null.
             XmlNodeList kategoriler = xmldoc.SelectNodes("Prog_Ayarlari");
@@ -232,11 +225,11 @@ namespace Fonks_Lib
             XmlNodeList nodes = MyXml.SelectNodes("Prog_Ayarlari");
             foreach (XmlNode node in nodes)
             {
-                string pdfid = node.SelectSingleNode("UpdateTarihi").InnerText;
-                if (pdfid == XMLid)
+                string GuncellemeTarihi = node.SelectSingleNode("UpdateTarihi").InnerText;
+                if (GuncellemeTarihi == XMLid)
                 {
-                    XmlNode tirtlakod = node.SelectSingleNode("UpdateTarihi");
-                    tirtlakod.InnerText = YazilacakBilgi;
+                    XmlNode GuncellemeTarihiNode = node.SelectSingleNode("UpdateTarihi");
+                    GuncellemeTarihiNode.InnerText = YazilacakBilgi;
                 }
             }
             MyXml.Save(dosya_yolu);
