@@ -110,7 +110,7 @@ namespace Fonks_Lib
             string DosyaAdi = GetEXEPath() + "Prg_Ayarlari.xml";
             string[] nn = new string[] {"ProgramVersiyonNo", "SQLUPDATE","UpdateTarihi", "constr", "LoginRememberMe" };
             string[] GelenAyarlar = xw.ReadXML(DosyaAdi, nn);
-            if (kacinciAyarOkunacak<0 || kacinciAyarOkunacak >4) { Ayar = "İndiz hatası..."; }
+            if (kacinciAyarOkunacak<0 || kacinciAyarOkunacak >= nn.Length) { Ayar = "İndiz hatası..."; }
             else { Ayar = GelenAyarlar[kacinciAyarOkunacak]; }
 
             

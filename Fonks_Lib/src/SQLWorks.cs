@@ -315,10 +315,9 @@ namespace Fonks_Lib
 
             string[] XMLid = new string[] {"ProgramVersiyonNo", "SQLUPDATE"
                                             ,"UpdateTarihi", "constr" };
-            string[,] prgavlar = new string[2, XMLid.Length];
-            prgavlar = xw.ReadXMLid(XMLyolu);
+            string[,] prgavlar = xw.ReadXMLid(XMLyolu);
 
-            if (kacinciAyarOkunacak < 0 || kacinciAyarOkunacak > 3)
+            if (kacinciAyarOkunacak < 0 || kacinciAyarOkunacak >= XMLid.Length)
                 ProgyarOkuXML_res[0] = "İndiz hatası...";
             else
                 ProgyarOkuXML_res[1] = prgavlar[1, kacinciAyarOkunacak];
@@ -432,7 +431,7 @@ namespace Fonks_Lib
         /// <returns>true false</returns>
         public bool connect()
         {
-            return Convert.ToBoolean(connect(false));
+            return connect(false);
         }
 
         /// <summary>
@@ -464,7 +463,7 @@ namespace Fonks_Lib
         public bool connect(bool UyariMesajiOlsunMu)
         {
 
-            string javap = "";
+            string Cevap = "";
             bool Basariliydi = false;
             comm = new SqlCommand();
             comm.Connection = conn;
@@ -476,21 +475,21 @@ namespace Fonks_Lib
                 mrdr = comm.ExecuteReader();
                 if (mrdr.Read())
                 {
-                    javap = "DB bağlantısı  OK [SQL works]";
+                    Cevap = "DB bağlantısı  OK [SQL works]";
                     Basariliydi = true;
                 }
                 mrdr.Close();
             }
             catch (Exception)
             {
-                javap = "SQL works >> Bağlantı hatası ...";
+                Cevap = "SQL works >> Bağlantı hatası ...";
                 Basariliydi = false;
             }
             conn.Close();
 
 
             if (UyariMesajiOlsunMu)
-                MessageBox.Show(javap);
+                MessageBox.Show(Cevap);
 
             return Basariliydi;
         }
@@ -506,7 +505,7 @@ namespace Fonks_Lib
         /// </param>
         public void SPExec(string StoreProcedureAdiveParam)
         {
-            bool spBasariliMi = SPExec(StoreProcedureAdiveParam, true);
+            SPExec(StoreProcedureAdiveParam, true);
         }
 
         /// <summary>
@@ -528,7 +527,7 @@ namespace Fonks_Lib
             }
             catch (Exception hata)
             {
-                string HataMesaji = "Store Procedure da hata oluştu :" + hata.Message.ToString() + "  SP Adı : " + StoreProcedureAdiveParam + NL +
+                string HataMesaji = "Store Procedure da hata oluştu :" + hata.Message + "  SP Adı : " + StoreProcedureAdiveParam + NL +
                     "Kod Sayfasının Adı ve Satır No: " + IslenenKodSayfaAdiveSatirNo;
                 if (HataMsgbox == true)
                     MessageBox.Show(HataMesaji, "HATA !");
@@ -647,7 +646,7 @@ namespace Fonks_Lib
                 {
                     conn.Close();
                     throw new ArgumentOutOfRangeException(TabloYapisi.KodSatirNumarasi + " . satırdaki Insert te Hata oluştu :",
-                        hata.Message.ToString() + " " + TabloYapisi.SelectString + "  Tablo Adı : " + TabloYapisi.TBLName);
+                        hata.Message + " " + TabloYapisi.SelectString + "  Tablo Adı : " + TabloYapisi.TBLName);
                 }
 
                 if (result == 0) res_ = false;
@@ -752,7 +751,7 @@ namespace Fonks_Lib
                         Clipboard.SetText(SQLstrclp);
                         nl1 = " >> " + NL + UpdateSQLStr + NL + NL + clbdmsg;
                     }
-                    MessageBox.Show("Hata Mesajı :" + NL + hata.Message.ToString() + nl1 + NL + NL +
+                    MessageBox.Show("Hata Mesajı :" + NL + hata.Message + nl1 + NL + NL +
                         "Hatanın lokasyonu :" + NL + TabloYapisi.KodSatirNumarasi, "Update de hata oluştu :");
                     res_ = false;
                 }
@@ -1107,8 +1106,7 @@ namespace Fonks_Lib
         private string SonucModuYorumu(string SonucModu_)
         {
             if (SonucModu_.Length < 1) throw new ArgumentNullException("Sonuc modu verilmemiş.");
-            string SonucModuStr = SonucModu_.Substring(0);
-            SonucModuStr = SonucModuStr.ToUpper();
+            string SonucModuStr = SonucModu_.ToUpper();
 
             return SonucModuStr;
         }
@@ -1189,8 +1187,7 @@ namespace Fonks_Lib
         /// <returns></returns>
         public string DosyaAdi_MetodAdiveSatirNo ([CallerLineNumber] int lineNumber = 0, [CallerMemberName] string caller = null, [CallerFilePath] string callerFilePath = null)
         {
-            var filePath = callerFilePath;
-            var fileName = Path.GetFileName(filePath);
+            var fileName = Path.GetFileName(callerFilePath);
             return "CS dosya adı : " + fileName + " , Metod adı : " + caller + " , Satır no :" + lineNumber.ToString() + "<<";
         }
 
@@ -1222,12 +1219,11 @@ namespace Fonks_Lib
         /// </returns>
         public string DizininSadeceBirincisi(object IslenecekDizi)
         {
-            string[] Emaneti_stc;
+            string[] Emaneti;
 
             try
             {
-                string[] Emaneti_sbc = (System.String[])IslenecekDizi;
-                Emaneti_stc = Emaneti_sbc;
+                Emaneti = (string[])IslenecekDizi;
             }
             catch (Exception exp)
             {
@@ -1235,7 +1231,7 @@ namespace Fonks_Lib
                 return null;
             }
 
-            return Emaneti_stc[0];
+            return Emaneti[0];
         }
 
 
@@ -1282,17 +1278,16 @@ namespace Fonks_Lib
         /// <returns></returns>
         public string UnicodeMu(string FieldValue)
         {
-            var NormalStr = FieldValue;
             var Tirnak = "'";
-            string UnicodeMu = Tirnak + TirnaklariDuzelt(NormalStr) + Tirnak;
-            if (NormalStr == "NULL") UnicodeMu = NormalStr;
-            if (NormalStr.Length >= 2)
+            string UnicodeMu = Tirnak + TirnaklariDuzelt(FieldValue) + Tirnak;
+            if (FieldValue == "NULL") UnicodeMu = FieldValue;
+            if (FieldValue.Length >= 2)
             {
-                string SqlVeri11 = NormalStr.Substring(0, 2);
-                string SqlVeri22 = NormalStr.Remove(0, 2);
-                if (SqlVeri11 == "@@") UnicodeMu = "N'" + TirnaklariDuzelt(SqlVeri22) + Tirnak;
-                if (SqlVeri11 == "##") UnicodeMu = SayisalDegeriTemizleSQL(SqlVeri22);
-                if (SqlVeri11 == "FN") UnicodeMu = " " + SqlVeri22 + " ";
+                string Onek = FieldValue.Substring(0, 2);
+                string Deger = FieldValue.Remove(0, 2);
+                if (Onek == "@@") UnicodeMu = "N'" + TirnaklariDuzelt(Deger) + Tirnak;
+                if (Onek == "##") UnicodeMu = SayisalDegeriTemizleSQL(Deger);
+                if (Onek == "FN") UnicodeMu = " " + Deger + " ";
 
             }
             return UnicodeMu;
