@@ -51,23 +51,17 @@ namespace Fonks_Lib
 
         public int c2i(string enter_txt)
         {
-            int result;
-            result = Convert.ToInt32(enter_txt);
-            return result;
+            return Convert.ToInt32(enter_txt);
         }
 
         public string c2s(int enter_int)
         {
-            string result;
-            result = Convert.ToString(enter_int);
-            return result;
+            return Convert.ToString(enter_int);
         }
 
         public int ch2i(char enter_char)
         {
-            int result;
-            result = Convert.ToInt32(enter_char);
-            return result;
+            return Convert.ToInt32(enter_char);
         }
 
         public int ch2ush(char enter_chr)
@@ -77,11 +71,7 @@ namespace Fonks_Lib
 
         public char c2c(int enter_code)
         {
-            char result;
-
-            result = Convert.ToChar(enter_code);
-
-            return result;
+            return Convert.ToChar(enter_code);
         }
 
         public string c2time(int time)
@@ -134,7 +124,7 @@ namespace Fonks_Lib
 
         public byte UnicodeCharToByte(char CharIn)
         {
-            int tmp = (int)CharIn;
+            int tmp = CharIn;
             tmp = tmp % 255;
             return Convert.ToByte(tmp);
         }
@@ -151,8 +141,8 @@ namespace Fonks_Lib
 
         int ByteBirlestir(byte Birinci, byte Ikinci)
         {
-            string b_1 = DecimalToBase(Convert.ToInt32(Birinci), 2).PadLeft(8, '0');
-            string b_2 = DecimalToBase(Convert.ToInt32(Ikinci), 2).PadLeft(8, '0');
+            string b_1 = DecimalToBase(Birinci, 2).PadLeft(8, '0');
+            string b_2 = DecimalToBase(Ikinci, 2).PadLeft(8, '0');
             string b_3 = b_1 + b_2;
             int birlesik = BaseToDecimal(b_3, 2);
 
@@ -228,7 +218,7 @@ namespace Fonks_Lib
             int i = -1;
             string hs = hex.ToString();
             hs = hs.ToUpper();
-            hex = Convert.ToChar(hs[0]);
+            hex = hs[0];
 
             switch (hex)
             {
@@ -311,10 +301,10 @@ namespace Fonks_Lib
 
 
             for (int i = 0; i < TotBuff.Length; i++)
-                if ((int)TotBuff.GetValue(i) >= 10)
-                    result += cHexa[((int)TotBuff.GetValue(i) % 10)].ToString();
+                if (TotBuff[i] >= base10)
+                    result += cHexa[TotBuff[i] % base10].ToString();
                 else
-                    result += TotBuff.GetValue(i);
+                    result += TotBuff[i];
 
             result = result.TrimStart(new char[] { '0' });
             return result;
@@ -330,7 +320,7 @@ namespace Fonks_Lib
             if (numbase > base10)
             {
                 for (int i = 0; i < cHexa.Length; i++)
-                    StrHexa += cHexa.GetValue(i).ToString();
+                    StrHexa += cHexa[i].ToString();
             }
 
             for (int i = sBase.Length - 1; i >= 0; i--, pow_2 *= numbase)
