@@ -409,7 +409,7 @@ namespace Fonks_Lib
                 RDP.Value = DataTimeDurum;
             }
 
-            return TipTesti.ToString();
+            return TipTesti;
         } 
 
         public bool OdaNoGirilmisMi(string OdaNo)
@@ -455,20 +455,18 @@ namespace Fonks_Lib
         public void FormBoyutunuMinMaxAyarla(Form WindFormAdi, int X, int Y)
         {
             // Formun Boyutunu istediğiniz boyutta ayarlar.
-            Form EkranBoyutFrm = WindFormAdi;
-            EkranBoyutFrm.MinimumSize = new Size(X, Y);
-            EkranBoyutFrm.MaximumSize = new Size(X, Y);
-            EkranBoyutFrm.Size = new Size(X, Y);
-            EkranBoyutFrm.MaximizeBox = false;
+            WindFormAdi.MinimumSize = new Size(X, Y);
+            WindFormAdi.MaximumSize = new Size(X, Y);
+            WindFormAdi.Size = new Size(X, Y);
+            WindFormAdi.MaximizeBox = false;
         }
 
         public void FormBoyutunuMinAyarla(Form WindFormAdi, int X, int Y)
         {
             // Formun Boyutunu istediğiniz boyutta ayarlar.
-            Form EkranBoyutFrm = WindFormAdi;
-            EkranBoyutFrm.MinimumSize = new Size(X, Y);
-            EkranBoyutFrm.MaximumSize = new Size(0, 0);
-            EkranBoyutFrm.Size = new Size(X, Y);
+            WindFormAdi.MinimumSize = new Size(X, Y);
+            WindFormAdi.MaximumSize = new Size(0, 0);
+            WindFormAdi.Size = new Size(X, Y);
         }
 
         public string ProgramVersiyonu()
